@@ -1,0 +1,19 @@
+using System.ComponentModel;
+
+namespace cashier_common.util
+{
+    /// <summary>
+    /// Kinds of branding picture, one for each place the client shows one.
+    /// </summary>
+    public enum PicType
+    {
+        [Description("激活界面")]
+        activate,
+        [Description("浮窗")]
+        led,
+        [Description("图标")]
+        logo,
+        [Description("设置页面")]
+        setting
+    }
+}

@@ -1,0 +1,38 @@
+using System.ComponentModel;
+
+namespace cashier_core.valrora.client.Util
+{
+    /// <summary>
+    /// Ordinals 0-4 line up with the refund state codes 0-4 in RefundResult and RefundQueryResult,
+    /// so reordering members breaks casts from those codes.
+    /// </summary>
+    public enum RefundStatus
+    {
+        /// <summary>
+        /// 订单生成
+        /// </summary>
+        [Description("订单生成")]
+        ORDERING,
+        /// <summary>
+        /// 退款中
+        /// </summary>
+        [Description("退款中")]
+        REFUNDING,
+        /// <summary>
+        /// 退款成功
+        /// </summary>
+        [Description("退款成功")]
+        SUCCESS,
+        /// <summary>
+        /// 退款失败
+        /// </summary>
+        [Description("退款失败")]
+        FAIL,
+        /// <summary>
+        /// 退款关闭
+        /// </summary>
+        [Description("退款关闭")]
+        CLOSE,
+
+    }
+}
