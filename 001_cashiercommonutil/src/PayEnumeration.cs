@@ -31,6 +31,14 @@ namespace cashier_common.util
         [Display(Name = "未知")]
         NONE,
         /// <summary>
+        /// 未识别的付款码 (the same as NONE)
+        /// </summary>
+        NOT_FOUND = NONE,
+        /// <summary>
+        /// 未知支付类型 (the same as NONE)
+        /// </summary>
+        None = NONE,
+        /// <summary>
         /// 微信
         /// </summary>
         [Display(Name = "010")]

@@ -14,6 +14,10 @@ namespace cashier_common.util
         [Description("图标")]
         logo,
         [Description("设置页面")]
-        setting
+        setting,
+        [Description("收银浮窗标志")]
+        CashierLogo,
+        [Description("功能设置页面标志")]
+        gn
     }
 }

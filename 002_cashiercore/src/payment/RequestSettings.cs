@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using cashier_core.payment.core;
-using cashier_core;
 using cashier_core.payment.util;
 using cashier_common.util;
 using cashier_core.util;

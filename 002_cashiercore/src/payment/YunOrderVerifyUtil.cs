@@ -3,7 +3,7 @@ using System.Net;
 using cashier_core.payment.core;
 using cashier_core.payment;
 using cashier_core.payment.util;
-using cashier_core.valrora.client.Result;
+using cashier_core.payment.result;
 using cashier_common.util;
 
 namespace cashier_core.payment

@@ -1,5 +1,5 @@
 using cashier_common.util;
-using cashier_core.valrora.client.Params;
+using cashier_core.merchant.param;
 using System;
 
 namespace cashier_core.merchant.util

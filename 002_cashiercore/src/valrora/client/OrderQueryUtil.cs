@@ -2,6 +2,7 @@ using cashier_common.util;
 using cashier_core.valrora.client.Params;
 using cashier_core.valrora.client.Result;
 using cashier_core.valrora.client.Util;
+using OrderState = cashier_core.valrora.client.Util.Status;
 using cashier_core.util.core;
 using System;
 using System.Text;
