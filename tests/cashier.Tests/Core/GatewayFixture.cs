@@ -19,7 +19,7 @@ namespace cashier.Tests.Core
     public sealed class GatewayFixture : IDisposable
     {
         public const string Secret = "S3cret";
-        public static readonly string[] Codes = { "pay", "refund", "count", "list", "invoice" };
+        public static readonly string[] Codes = { "pay", "refund", "count", "list", "invoice", "record" };
         private readonly Process process;
         private readonly string terminalsFile = Path.GetTempFileName();
         public readonly string Url;

@@ -3,14 +3,9 @@ using CCWin.SkinControl;
 using cashier_common.util;
 using cashier_common.util.Print.PModel;
 using cashier_common.util.win32api;
-using cashier_core.context;
-using cashier_core.container;
-using cashier_core.exceptions;
 using cashier_core.merchant;
 using cashier_core.merchant.result;
 using cashier_core.payment;
-using cashier_core.payment.strategy;
-using cashier_plug.ctrl;
 using cashier_plug.util;
 using cashier_plug.util.PrintModel;
 using System;
@@ -574,13 +569,14 @@ namespace cashier_plug.form
             if (Config.setting.AutoPressKey)
             {
                 // This replays the paid amount and way code on the main window through AutoPay.
+                // Read here: isMemberRecharge is cleared below before the task runs.
+                string payCode = order.wayCode;
+                if (isMemberRecharge)
+                {
+                    payCode = "MemberRecharge";
+                }
                 Task.Factory.StartNew(() =>
                 {
-                    string payCode = order.wayCode;
-                    if (isMemberRecharge)
-                    {
-                        payCode = "MemberRecharge";
-                    }
                     //模拟输入支付中
                     FormObject.main.AutoPay(order.amount, payCode);
                 });

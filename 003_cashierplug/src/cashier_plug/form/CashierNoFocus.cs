@@ -556,14 +556,15 @@ namespace cashier_plug.form
             //支付成功按enter键
             if (Config.setting.AutoPressKey)
             {
+                // Read here: isMemberRecharge is cleared below before the task runs.
+                string payway = order.wayCode;
+                if (isMemberRecharge)
+                {
+                    //会员充值时支付方式传MemberRecharge
+                    payway = "MemberRecharge";
+                }
                 Task.Factory.StartNew(() =>
                 {
-                    string payway = order.wayCode;
-                    if (isMemberRecharge)
-                    {
-                        //会员充值时支付方式传MemberRecharge
-                        payway = "MemberRecharge";
-                    }
                     // The host is told the amount and the way code so it can finish its own sale.
                     // A recharge always reports "MemberRecharge".
                     util.FormObject.main.AutoPay(order.amount, payway);

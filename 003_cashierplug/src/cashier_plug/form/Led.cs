@@ -6,6 +6,7 @@ using cashier_common.util;
 using cashier_common.util.win32api;
 using cashier_plug.util;
 using cashier_plug.util.Sync;
+using cashier_plug.util.Sync.Monitor;
 using cashier_plug.util.Sync.ocr;
 using System;
 using System.Collections.Concurrent;
@@ -328,6 +329,8 @@ namespace cashier_plug.form
                 ProcessMonitor.ProcessMonitorStop();
                 PortMonitor.PublishMonData -= SerialPortMonitoringReceivedData;
                 PortMonitor.StopMonitor();
+                spmc7.Monitor.PortMonitor.PublishMonData -= SerialPortMonitoringReceivedData;
+                spmc7.Monitor.PortMonitor.StopMonitor();
                 VirtualAerialPort.StopMonitor();
 
                 Logger.Default.Info("[启动金额同步]:{0}", cashier_common.util.Config.setting.MoneySyncType);

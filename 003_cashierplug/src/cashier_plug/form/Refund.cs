@@ -1,5 +1,3 @@
-using cashier_common.base1;
-using cashier_common.manager;
 using cashier_common.util;
 using cashier_core.payment;
 using cashier_core.payment.param;
@@ -337,8 +335,8 @@ namespace cashier_plug.form
             {
                 if (Config.setting.IsPrintRefundTicket)
                 {
-                    PrintModel.PrintTicketEntity PrintTicketEntity = new PrintModel.PrintTicketEntity() { TicketType = 1, refund = refund, IsMake = false };
-                    PrintModel.QueueThread.Instance().EnqueueTask(PrintTicketEntity);
+                    util.PrintModel.PrintTicketEntity PrintTicketEntity = new util.PrintModel.PrintTicketEntity() { TicketType = 1, refund = refund, IsMake = false };
+                    util.PrintModel.QueueThread.Instance().EnqueueTask(PrintTicketEntity);
                 }
             });
             this.Hide();

@@ -1,17 +1,13 @@
 using CCWin;
-using cashier_plug.paperprinter;
 using cashier_plug.util;
 using cashier_plug.util.Sync.Monitor;
 using cashier_plug.util.Sync.ocr;
-using cashier_common.printer;
 using cashier_common.util;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using cashier_plug.webserver.controller;
-using cashier_common.sync;
 using OpenCvSharp;
 
 namespace cashier_plug.form

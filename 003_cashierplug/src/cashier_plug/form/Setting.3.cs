@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using Newtonsoft.Json.Linq;
-using cashier_common.entity;
 
 namespace cashier_plug.form
 {
@@ -82,7 +81,7 @@ namespace cashier_plug.form
                     {
                         PictureBox pic = obj as PictureBox;
                         pic.Visible = false;
-                        pic.Click += pic_Click;
+                        pic.Click -= pic_Click; pic.Click += pic_Click;
                         setControlValue(pic, Config.setting.AlipayPressKeyObj);
                     }
                 }
@@ -114,7 +113,7 @@ namespace cashier_plug.form
                     {
                         PictureBox pic = obj as PictureBox;
                         pic.Visible = false;
-                        pic.Click += pic_Click;
+                        pic.Click -= pic_Click; pic.Click += pic_Click;
                         setControlValue(pic, Config.setting.WxpayPressKeyObj);
                     }
                 }
@@ -146,7 +145,7 @@ namespace cashier_plug.form
                     {
                         PictureBox pic = obj as PictureBox;
                         pic.Visible = false;
-                        pic.Click += pic_Click;
+                        pic.Click -= pic_Click; pic.Click += pic_Click;
                         setControlValue(pic, Config.setting.UnionpayPressKeyObj);
                     }
                 }
@@ -178,7 +177,7 @@ namespace cashier_plug.form
                     {
                         PictureBox pic = obj as PictureBox;
                         pic.Visible = false;
-                        pic.Click += pic_Click;
+                        pic.Click -= pic_Click; pic.Click += pic_Click;
                         setControlValue(pic, Config.setting.YipayPressKeyObj);
                     }
                 }
@@ -210,7 +209,7 @@ namespace cashier_plug.form
                     {
                         PictureBox pic = obj as PictureBox;
                         pic.Visible = false;
-                        pic.Click += pic_Click;
+                        pic.Click -= pic_Click; pic.Click += pic_Click;
                         setControlValue(pic, Config.setting.VipPressKeyObj);
                     }
                 }

@@ -10,14 +10,10 @@ using System.Threading;
 using System.Windows.Forms;
 using cashier_common.util;
 using cashier_common.util.win32api;
-using cashier_common.vo.http.Response; using cashier_common.vo.http;
-using cashier_common.vo.http.model;
-using cashier_common.vo.http.request;
 using CCWin.SkinClass;
 using cashier_plug.util.PrintModel;
 using cashier_plug.util.sync.cap;
 using cashier_plug.util;
-using cashier_common.vo;
 using cashier_plug.util.Sync.ocr;
 
 namespace cashier_plug.form

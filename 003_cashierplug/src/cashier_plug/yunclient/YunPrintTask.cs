@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using cashier_common.util;
+using cashier_core.util;
 using cashier_plug.util;
 
 namespace cashier_plug.yunclient

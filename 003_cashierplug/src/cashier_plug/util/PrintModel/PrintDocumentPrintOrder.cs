@@ -1276,6 +1276,18 @@ namespace cashier_plug.util.PrintModel
             g.DrawImage(bitmap, this.PrintLength - imgWidth > 0 ? (this.PrintLength - imgWidth) / 2 : 0, height, imgWidth, imgWidth);
             height = height + imgWidth + Height;
         }
+
+        /// <summary>
+        /// The QR code of the text as a picture (the device code in Setting).
+        /// </summary>
+        public static Image QRcode(string text)
+        {
+            using (QRCodeGenerator qRCodeGenerator = new QRCodeGenerator())
+            using (QRCode qrCode = new QRCode(qRCodeGenerator.CreateQrCode(text, QRCodeGenerator.ECCLevel.M)))
+            {
+                return qrCode.GetGraphic(10, Color.Black, Color.White, true);
+            }
+        }
         #endregion
 
         #region 打印机切纸

@@ -2,7 +2,7 @@ using cashier_common;
 using cashier_common.util;
 using cashier_common.util.Print;
 using cashier_core.merchant.result;
-using cashier_plug.util.kitchen;
+using cashier_common.util.Extension;
 using cashier_plug.yunclient.Printer;
 using Newtonsoft.Json;
 using PrintTicket;
@@ -161,7 +161,7 @@ namespace cashier_plug.util.PrintModel
             if (type1 <= 0)
             {
                 type1 = 0;
-                format2 = format2.Substring(Thirdsize - 2) + "元";
+                format2 = format2.Substring(0, Thirdsize - 2) + "元";
             }
             format = format + new string(' ', type) + format1 + new string(' ', type1) + format2;
             return format;

@@ -19,7 +19,7 @@ namespace cashier_plug.yunclient.YunStore
             {
                 lock (_sync)
                 {
-                    _instance = (T)System.Activator.CreateInstance(
+                    _instance = _instance != null ? _instance : (T)System.Activator.CreateInstance(
                         typeof(T),
                         BindingFlags.Instance|BindingFlags.Public|BindingFlags.NonPublic,
                         null,
@@ -106,6 +106,35 @@ namespace cashier_plug.yunclient.YunStore
         public string amount { set; get; }
     }
 
+
+    public class MqttPayOrderInfo
+    {
+        [JsonProperty(PropertyName = "outBizNo")] public string outBizNo { set; get; }
+
+        [JsonProperty(PropertyName = "refundableAmount")] public string refundableAmount { set; get; }
+
+        [JsonProperty(PropertyName = "refundAmount")] public string refundAmount { set; get; }
+
+        [JsonProperty(PropertyName = "transAmount")] public string transAmount { set; get; }
+
+        [JsonProperty(PropertyName = "transTime")] public string transTime { set; get; }
+
+        [JsonProperty(PropertyName = "merchName")] public string merchName { set; get; }
+
+        [JsonProperty(PropertyName = "tradeNo")] public string tradeNo { set; get; }
+
+        [JsonProperty(PropertyName = "isGoods")] public string isGoods { set; get; }
+
+        [JsonProperty(PropertyName = "qrCode")] public string qrCode { set; get; }
+
+        [JsonProperty(PropertyName = "orderId")] public string orderId { set; get; }
+
+        [JsonProperty(PropertyName = "termNo")] public string termNo { set; get; }
+
+        [JsonProperty(PropertyName = "title")] public string title { set; get; }
+
+        [JsonProperty(PropertyName = "goods")] public List<MqttPayOrderGoodsInfo> goods { set; get; }
+    }
 
     public class MqttPayOrderGoodsInfo
     {
