@@ -92,9 +92,9 @@ namespace cashier_plug.ucontrol
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
-            btnNext.Location = new Point(Width - btnNext.Width - 2, (Height - btnNext.Height) / 2);
-            btnPrev.Location = new Point(btnNext.Left - btnPrev.Width - 6, btnNext.Top);
-            lblInfo.Location = new Point(btnPrev.Left - lblInfo.Width - 10, (Height - lblInfo.Height) / 2);
+            lblInfo.Location = new Point(2, (Height - lblInfo.Height) / 2);
+            btnPrev.Location = new Point(lblInfo.Right + 10, (Height - btnPrev.Height) / 2);
+            btnNext.Location = new Point(btnPrev.Right + 6, btnPrev.Top);
         }
     }
 }
