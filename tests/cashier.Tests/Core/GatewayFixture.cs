@@ -59,6 +59,23 @@ namespace cashier.Tests.Core
             new Thread(() => process.StandardError.ReadToEnd()) { IsBackground = true }.Start();
         }
 
+        private static string lastOrderSecond;
+
+        /// <summary>
+        /// The client numbers its orders and refunds by the second with a small random suffix, so payments made
+        /// in a row within one second may share a number, which the gateway refuses as a repeat;
+        /// a test that pays in a row waits here for the next second.
+        /// </summary>
+        public static void NextOrderSecond()
+        {
+            string now;
+            while ((now = DateTime.Now.ToString("yyyyMMddHHmmss")) == lastOrderSecond)
+            {
+                Thread.Sleep(50);
+            }
+            lastOrderSecond = now;
+        }
+
         /// <summary>
         /// Writes Config.terminal as activation would have left it, for the named terminal, and
         /// the settings the jobs read.

@@ -48,6 +48,7 @@ namespace cashier.Tests.Core
             TradeUtil.payMessage += show;
             try
             {
+                GatewayFixture.NextOrderSecond();
                 TradeUtil.Pay(code, yuan);
                 Assert.True(done.Wait(TimeSpan.FromSeconds(40)), "payment did not end");
                 Thread.Sleep(100);
@@ -85,6 +86,7 @@ namespace cashier.Tests.Core
             RefundUtil.refundMessage += show;
             try
             {
+                GatewayFixture.NextOrderSecond();
                 RefundUtil.Refund(yuan, payQueryResult.payOrderId, payQueryResult);
                 Assert.True(done.Wait(TimeSpan.FromSeconds(30)), "refund did not end");
                 message = last;

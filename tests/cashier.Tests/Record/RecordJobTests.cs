@@ -56,6 +56,7 @@ namespace cashier.Tests.Record
             TradeUtil.payMessage += show;
             try
             {
+                GatewayFixture.NextOrderSecond();
                 TradeUtil.Pay(code, yuan);
                 Assert.True(done.Wait(TimeSpan.FromSeconds(40)), "payment did not end");
                 return orderId;
