@@ -543,7 +543,8 @@ namespace cashier_plug.form
 
         private void skintab_SelectedIndexChanged(object sender, EventArgs e)
         {
-            QueryCurrent();
+            // A hidden window queries when it is shown (VisibleChanged).
+            if (Visible) QueryCurrent();
         }
 
         private void picLogo_MouseDown(object sender, MouseEventArgs e)
