@@ -214,8 +214,8 @@ namespace cashier_common.util
         public bool PrintBoost { get; set; }
         /// <summary>驱动打印左边距</summary>
         public int LeftMargin { get; set; } = 0;
-        /// <summary>驱动打印纸高（0 自动）</summary>
-        public int Height { get; set; } = 0;
+        /// <summary>驱动打印行高</summary>
+        public int Height { get; set; } = 20;
         /// <summary>驱动打印字号</summary>
         public int FontSize { get; set; } = 9;
         /// <summary>驱动打印字体</summary>

@@ -47,6 +47,7 @@ namespace cashier.Tests.CashierCommon
                 Config.Load();
                 Assert.Equal(30, Config.setting.PayWait);
                 Assert.Equal(2000, Config.setting.QueryInterval);
+                Assert.Equal(20, Config.setting.Height);
                 Assert.Equal("58", Config.setting.TicketType);
                 Assert.Equal(1, Config.setting.LedModel);
                 Assert.True(Config.setting.ShowLED);
