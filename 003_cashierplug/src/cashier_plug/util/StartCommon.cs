@@ -84,6 +84,7 @@ namespace cashier_plug.util
             try
             {
                 Logger.Default.Info("[重启程序]");
+                Config.Save(Config.setting);
                 Application.Restart();
                 Environment.Exit(0);
             }
@@ -99,6 +100,7 @@ namespace cashier_plug.util
         public static void Logout()
         {
             Logger.Default.Info("[退出程序]");
+            Config.Save(Config.setting);
             Application.Exit();
             Environment.Exit(0);
         }
