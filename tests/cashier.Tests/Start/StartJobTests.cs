@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using cashier.Tests.Core;
@@ -175,7 +176,10 @@ namespace cashier.Tests.Start
                 Field<Button>(form, "btnActive").PerformClick();
             });
             Assert.True(WaitFor(() => Field<Label>(form, "lblMsg").Text.Contains("激活码无效")));
-            Ui(() => form.Close());
+            // Its × ends the dialog, so the windows it disabled answer again.
+            Ui(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Field<SkinPictureBox>(form, "pic_close"), new object[] { EventArgs.Empty }));
+            Assert.True(WaitFor(() => OpenForm(f => f is FrmActivate) == null && FormObject.led.Enabled));
             Assert.Equal("T-pay", Config.terminal.code);
         }
 

@@ -16,7 +16,7 @@ namespace cashier_plug.form
         /// </summary>
         protected SkinPictureBox pic_min;
         /// <summary>
-        /// 关闭按钮 (隐藏窗体)
+        /// 关闭按钮 (对话框时取消, 否则隐藏窗体)
         /// </summary>
         protected SkinPictureBox pic_close;
 
@@ -35,7 +35,17 @@ namespace cashier_plug.form
             pic_min.Name = "pic_min";
             pic_close.Name = "pic_close";
             pic_min.Click += (s, e) => WindowState = FormWindowState.Minimized;
-            pic_close.Click += (s, e) => Hide();
+            pic_close.Click += (s, e) =>
+            {
+                if (Modal)
+                {
+                    DialogResult = DialogResult.Cancel;
+                }
+                else
+                {
+                    Hide();
+                }
+            };
         }
 
         /// <summary>
