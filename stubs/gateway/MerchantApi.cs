@@ -193,7 +193,8 @@ namespace gateway
         /// <summary>
         /// Over the orders created in the range: all of them, the paid ones (success or since
         /// refunded), the failed ones, and the successful refunds made in the range; in total and
-        /// per way type. round is the paid share of all orders in percent.
+        /// per way type. mchFeeAmount is what was paid less what was refunded; round is the paid
+        /// share of all orders in percent.
         /// </summary>
         private JObject Statistics(Terminal terminal, long begin, long end)
         {
@@ -211,7 +212,7 @@ namespace gateway
                 ["failPayAmount"] = failed.Sum(o => o.amount),
                 ["refundCount"] = refunds.Count,
                 ["refundAmount"] = refunds.Sum(r => r.refundAmount),
-                ["mchFeeAmount"] = 0,
+                ["mchFeeAmount"] = paid.Sum(o => o.amount) - refunds.Sum(r => r.refundAmount),
                 ["dtBegin"] = begin == long.MinValue ? null : Local(begin),
                 ["dtEnd"] = end == long.MaxValue ? null : Local(end),
             };

@@ -169,8 +169,8 @@ namespace cashier.Tests.Core
             var count = MerchantApiUtil.queryOrderCount(string.Format("?mchNo={0}&appId={1}&storeId={2}&queryDateRange=customDateTime_{3}_{4}",
                 Config.terminal.mchNo, Config.terminal.appId, Config.terminal.storeId, DateTime.Now.AddHours(-1).ToString(format), DateTime.Now.AddHours(1).ToString(format)));
 
-            Assert.Equal(new[] { 5, 605550, 4, 5550, 1, 600000, 1, 1000 },
-                new[] { count.allPayCount, count.allPayAmount, count.payCount, count.payAmount, count.failPayCount, count.failPayAmount, count.refundCount, count.refundAmount });
+            Assert.Equal(new[] { 5, 605550, 4, 5550, 1, 600000, 1, 1000, 4550 },
+                new[] { count.allPayCount, count.allPayAmount, count.payCount, count.payAmount, count.failPayCount, count.failPayAmount, count.refundCount, count.refundAmount, count.mchFeeAmount });
             Assert.Equal(new[] { 1, 1250, 0 }, new[] { count.WECHAT.payCount, count.WECHAT.payAmount, count.WECHAT.refundAmount });
             Assert.Equal(new[] { 2, 1, 3000, 1, 1000 }, new[] { count.ALIPAY.allCount, count.ALIPAY.payCount, count.ALIPAY.payAmount, count.ALIPAY.refundCount, count.ALIPAY.refundAmount });
             Assert.Equal(50m, count.ALIPAY.round);

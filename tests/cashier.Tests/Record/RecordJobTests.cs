@@ -125,8 +125,8 @@ namespace cashier.Tests.Record
         {
             var form = Open(0);
             Assert.True(WaitFor(() => Field<Label>(form, "lblAllPayCount").Text == "13"), Text(form, "lblAllPayCount"));
-            Assert.Equal(new[] { "6096.00", "12", "96.00", "1", "6000.00", "1", "10.00" },
-                new[] { "lblAllPayAmount", "lblPayCount", "lblPayAmount", "lblFailPayCount", "lblFailPayAmount", "lblRefundCount", "lblRefundAmount" }.Select(l => Text(form, l)));
+            Assert.Equal(new[] { "6096.00", "12", "96.00", "1", "6000.00", "1", "10.00", "86.00" },
+                new[] { "lblAllPayAmount", "lblPayCount", "lblPayAmount", "lblFailPayCount", "lblFailPayAmount", "lblRefundCount", "lblRefundAmount", "lblMchFeeAmount" }.Select(l => Text(form, l)));
             Assert.Equal(new[] { "11/66.00", "11/66.00", "0/0.00", "2/6030.00", "1/30.00", "1/10.00", "50%" },
                 new[] { "lblWxTotal", "lblWxSuccess", "lblWxRefund", "lblAlipayTotal", "lblAlipaySuccess", "lblAlipayRefund", "lblAlipayRound" }.Select(l => Text(form, l)));
 
