@@ -158,7 +158,7 @@ namespace cashier_plug.form
             this.chkInvoice = Check(g, "chkInvoice", "开具发票", 10, 268);
             this.txtInvoiceTitle = Put(g, "发票标题", new TextBox(), "txtInvoiceTitle", 160, 266, 140);
             this.numPayWait = Num(g, "支付等待(秒)", "numPayWait", 10, 300);
-            this.numQueryInterval = Num(g, "查询间隔(秒)", "numQueryInterval", 10, 332);
+            this.numQueryInterval = Num(g, "查询间隔(毫秒)", "numQueryInterval", 10, 332);
             this.numScanToPayOverTime = Num(g, "扫码超时(毫秒)", "numScanToPayOverTime", 10, 364);
             this.chkIsAutoPay = Check(g, "chkIsAutoPay", "扫码后自动支付", 10, 396);
             this.chkIsScanToPay = Check(g, "chkIsScanToPay", "扫码打开收款", 160, 396);
