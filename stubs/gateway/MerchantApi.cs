@@ -202,17 +202,18 @@ namespace gateway
             var refunds = store.Refunds.Where(r => r.order.terminal == terminal && r.state == 2 && r.createdAt >= begin && r.createdAt <= end).ToList();
             var paid = orders.Where(o => o.state == 2 || o.state == 5).ToList();
             var failed = orders.Where(o => o.state == 3).ToList();
+            int payAmount = paid.Sum(o => o.amount), refundAmount = refunds.Sum(r => r.refundAmount);
             var data = new JObject
             {
                 ["allPayCount"] = orders.Count,
                 ["allPayAmount"] = orders.Sum(o => o.amount),
                 ["payCount"] = paid.Count,
-                ["payAmount"] = paid.Sum(o => o.amount),
+                ["payAmount"] = payAmount,
                 ["failPayCount"] = failed.Count,
                 ["failPayAmount"] = failed.Sum(o => o.amount),
                 ["refundCount"] = refunds.Count,
-                ["refundAmount"] = refunds.Sum(r => r.refundAmount),
-                ["mchFeeAmount"] = paid.Sum(o => o.amount) - refunds.Sum(r => r.refundAmount),
+                ["refundAmount"] = refundAmount,
+                ["mchFeeAmount"] = payAmount - refundAmount,
                 ["dtBegin"] = begin == long.MinValue ? null : Local(begin),
                 ["dtEnd"] = end == long.MaxValue ? null : Local(end),
             };
