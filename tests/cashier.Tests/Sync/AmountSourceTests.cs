@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using cashier_common.util;
 using cashier_plug.form;
+using cashier_plug.util;
 using cashier_plug.util.Sync.ocr;
 using Xunit;
 
@@ -119,12 +120,25 @@ namespace cashier.Tests.Sync
             Config.setting.PicSleepTime = 200;
             Config.setting.PicGrayscale = true;
             Config.setting.CompareHist = "0.99";
+            // The settings window, open on the same image, previews the cut frame and the grayscale one.
+            cashier_plug.form.Setting setting = null;
+            var programLed = FormObject.led;
+            led.Run(l => { FormObject.led = l; setting = new cashier_plug.form.Setting(); setting.Show(); });
             led.Run(l => l.Init());
-
-            Assert.Equal("23.45", led.WaitForAmount("23.45", 20000));
-            // A new amount changes the picture enough to be read again.
-            DrawAmounts(image, "67.80");
-            Assert.Equal("67.80", led.WaitForAmount("67.80", 20000));
+            try
+            {
+                Assert.Equal("23.45", led.WaitForAmount("23.45", 20000));
+                Assert.True(led.WaitFor(() => setting.Controls.Find("skinPictureBox1", true)[0] is PictureBox cut && cut.Image != null
+                    && setting.Controls.Find("skinPictureBox16", true)[0] is PictureBox gray && gray.Image != null));
+                // A new amount changes the picture enough to be read again.
+                DrawAmounts(image, "67.80");
+                Assert.Equal("67.80", led.WaitForAmount("67.80", 20000));
+            }
+            finally
+            {
+                led.Run(l => setting.Close());
+                FormObject.led = programLed;
+            }
         }
 
         /// <summary>
@@ -231,6 +245,17 @@ namespace cashier.Tests.Sync
             public void Run(Action<Led> action)
             {
                 led.Invoke(new Action(() => action(led)));
+            }
+
+            public bool WaitFor(Func<bool> condition)
+            {
+                var watch = Stopwatch.StartNew();
+                while (!(bool)led.Invoke(condition))
+                {
+                    if (watch.ElapsedMilliseconds > 10000) return false;
+                    Thread.Sleep(100);
+                }
+                return true;
             }
 
             public string WaitForAmount(string expected, int timeout = 5000)

@@ -261,10 +261,8 @@ namespace cashier_plug.util.Sync.ocr
                 {
                     text = global::ocr.OcrEngine.Instance.DetectText(bitmap);
                 }
-                using (var raw = ToBitmap(frame))
-                {
-                    OcrResult?.Invoke(raw, text);
-                }
+                // Not disposed here: the handlers (Setting.UISet) read it later, on the UI thread.
+                OcrResult?.Invoke(ToBitmap(frame), text);
                 var match = Regex.Match(text.Replace(",", ""), "[0-9]+([.][0-9]+)?");
                 decimal amount;
                 if (match.Success && decimal.TryParse(match.Value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out amount))
