@@ -247,12 +247,13 @@ namespace cashier.Tests.Sync
                 led.Invoke(new Action(() => action(led)));
             }
 
-            public bool WaitFor(Func<bool> condition)
+            /// <summary>Waits until the condition, checked on the Led's thread, holds.</summary>
+            public bool WaitFor(Func<bool> condition, int timeout = 10000)
             {
                 var watch = Stopwatch.StartNew();
                 while (!(bool)led.Invoke(condition))
                 {
-                    if (watch.ElapsedMilliseconds > 10000) return false;
+                    if (watch.ElapsedMilliseconds > timeout) return false;
                     Thread.Sleep(100);
                 }
                 return true;
@@ -260,14 +261,8 @@ namespace cashier.Tests.Sync
 
             public string WaitForAmount(string expected, int timeout = 5000)
             {
-                var watch = Stopwatch.StartNew();
-                string amount = Amount;
-                while (amount != expected && watch.ElapsedMilliseconds < timeout)
-                {
-                    Thread.Sleep(100);
-                    amount = Amount;
-                }
-                return amount;
+                WaitFor(() => led.Controls.Find("lblMoney", true)[0].Text == expected, timeout);
+                return Amount;
             }
 
             public void Dispose()
