@@ -41,7 +41,6 @@ namespace cashier_core.merchant
                 sb.Append(param.Key).Append("=").Append(param.Value).Append("&");
             }
             sb.Remove(sb.Length - 1, 1);
-            sb.Append(requestSign);
             return cashier_core.util.Md5Util.GetMD5Hash(sb.ToString()).ToUpper();
         }
 

@@ -34,8 +34,7 @@ namespace cashier_core.payment
         {
             List<KeyValuePair<string, string>> list = new List<KeyValuePair<string, string>>();
             string sign = string.Empty;
-            // The existing sign value is pulled out rather than signed as a normal pair, and is
-            // appended after the key pair.
+            // The existing sign value is pulled out and not signed.
             foreach (var pair in RequestParams)
             {
                 if (pair.Key == "sign")
@@ -56,7 +55,6 @@ namespace cashier_core.payment
             // Drops the trailing &; the list always holds at least the key pair, so the builder is
             // never empty here.
             sb.Remove(sb.Length - 1, 1);
-            sb.Append(sign);
             return Md5Util.GetMD5Hash(sb.ToString()).ToUpper();
         }
     }

@@ -94,7 +94,7 @@ namespace cashier_core.merchant.core
             {
                 sb.Append(param.Key).Append("=").Append(param.Value).Append("&");
             }
-            sb.Remove(sb.Length - 1, 1);
+            if (sb.Length > 0) sb.Remove(sb.Length - 1, 1);
             return sb.ToString();
         }
 

@@ -49,7 +49,7 @@ namespace cashier_core.merchant.core
         {
             string result = string.Empty;
 
-            // Any method other than POST is sent as a GET built from GetApiURL, so POST data is
+            // Any method other than POST is sent as a GET built from GetURL, so POST data is
             // only written for POST.
             if (param.HttpMethod == HttpMethod.POST)
             {
@@ -80,7 +80,7 @@ namespace cashier_core.merchant.core
                 };
 
                 //初始化request请求
-                request = WebRequest.Create(param.GetApiURL()) as HttpWebRequest;
+                request = WebRequest.Create(param.GetURL()) as HttpWebRequest;
 
                 request.Method = param.HttpMethod.ToString();
 

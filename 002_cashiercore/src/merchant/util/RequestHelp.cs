@@ -30,13 +30,14 @@ namespace cashier_core.merchant.util
             return DateTime.Now.ToString("yyyyMMddHHmmss");
         }
 
+        private static readonly Random rd = new Random();
+
         /// <summary>
         /// 构造支付订单号
         /// </summary>
         /// <returns></returns>
         public static string PayOrderNo()
         {
-            Random rd = new Random();
             return string.Format("{0}{1}{2}", ORDER_NO_PREFIX, DateTime.Now.ToString("yyyyMMddHHmmss"), rd.Next(999));
         }
         /// <summary>
@@ -45,7 +46,6 @@ namespace cashier_core.merchant.util
         /// <returns></returns>
         public static string RefundOrderNo()
         {
-            Random rd = new Random();
             return string.Format("{0}{1}{2}", REFUND_ORDER_NO_PREFIX, DateTime.Now.ToString("yyyyMMddHHmmss"), rd.Next(999));
         }
 
@@ -58,13 +58,13 @@ namespace cashier_core.merchant.util
         {
             try
             {
-                decimal.TryParse(money.Trim(), out decimal m);
+                decimal m = decimal.Parse(money.Trim());
                 var tmp = Convert.ToInt32(m * 100);
                 return tmp.ToString();
             }
             catch
             {
-                return "0";
+                throw new Exception("金额错误：" + money);
             }
         }
 
@@ -75,7 +75,7 @@ namespace cashier_core.merchant.util
         /// <returns></returns>
         public static string GetTimeStamp()
         {
-            return Convert.ToInt64((DateTime.Now - new DateTime(1970, 1, 1, 0, 0, 0, 0)).TotalSeconds).ToString();
+            return Convert.ToInt64((DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, 0)).TotalSeconds).ToString();
         }
 
         /// <summary>

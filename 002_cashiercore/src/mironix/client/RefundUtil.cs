@@ -144,6 +144,7 @@ namespace cashier_core.mironix.client
                 {
                     Logger.Default.Error("[退款结果查询异常]", ex);
                     showrefundMsg("查询异常,请和消费者确认支付结果", 2);
+                    break;
                 }
                 Thread.Sleep(2000);
             }

@@ -49,7 +49,6 @@ namespace cashier_core.mironix.client
                 sb.Append(k.Key).Append("=").Append(k.Value).Append("&");
             }
             sb.Remove(sb.Length - 1, 1);
-            sb.Append(sign);
             return Md5Util.GetMD5Hash(sb.ToString()).ToUpper();
         }
     }

@@ -60,6 +60,6 @@ namespace cashier_core.payment.util
         /// <summary>
         /// 线上核销码地址
         /// </summary>
-        public const string REDEEM_CODE_VERIFY = "/api/anon/cashier/redeem/verify/mchNo={0}&appId={1}&redeemCode={2}&deviceSn={3}&supplierId={4}";
+        public const string REDEEM_CODE_VERIFY = "/api/anon/cashier/redeem/verify?mchNo={0}&appId={1}&redeemCode={2}&deviceSn={3}&supplierId={4}";
     }
 }

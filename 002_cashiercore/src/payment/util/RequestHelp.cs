@@ -30,13 +30,14 @@ namespace cashier_core.payment.util
             return DateTime.Now.ToString("yyyyMMddHHmmss");
         }
 
+        private static readonly Random random = new Random();
+
         /// <summary>
         ///  订单号
         /// </summary>
         public static string PayOrderNo() {
-            // A new Random per call is seeded from the clock, so orders made together can get the
-            // same suffix. The suffix is 0 to 998 and not padded, so the number length varies.
-            Random random = new Random();
+            // The suffix is 0 to 998 from the one generator below, and not padded, so the number
+            // length varies.
             return string.Format("{0}{1}{2}", ORDER_NO_PREFIX, DateTime.Now.ToString("yyyyMMddHHmmss"), random.Next(999));
         }
 
@@ -44,7 +45,6 @@ namespace cashier_core.payment.util
         /// 退款订单号
         /// </summary>
         public static string RefundOrderNo() {
-            Random random = new Random();
             return string.Format("{0}{1}{2}", REFUND_ORDER_NO_PREFIX, DateTime.Now.ToString("yyyyMMddHHmmss"), random.Next(999));
         }
 
@@ -53,12 +53,11 @@ namespace cashier_core.payment.util
         /// </summary>
         /// <param name="m">元</param>
         public static string MONEY(string m) {
-            // Yuan to fen. Unparsable input leaves 0 and gives "0". Values above about
-            // 21,474,836.47 yuan overflow Int32 and also give "0".
+            // Yuan to fen. Unparsable input, or a value above about 21,474,836.47 yuan (past
+            // Int32), throws with the amount in the message.
             try
             {
-                decimal price = 0;
-                decimal.TryParse(m.Trim(), out price);
+                decimal price = decimal.Parse(m.Trim());
                 // Convert.ToInt32 rounds half to even, so 0.005 yuan becomes 0 fen and 0.015
                 // becomes 2.
                 int _price = Convert.ToInt32(price * 100);
@@ -66,15 +65,13 @@ namespace cashier_core.payment.util
             }
             catch
             {
-                return "0";
+                throw new Exception("金额错误：" + m);
             }
         }
 
         public static String GetTimeStamp()
         {
-            // Local time is measured against a 1970 epoch with no zone conversion, so the seconds
-            // are offset by the machine's UTC offset.
-            TimeSpan ts = DateTime.Now - new DateTime(1970, 1, 1, 0, 0, 0, 0);
+            TimeSpan ts = DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, 0);
             return Convert.ToInt64(ts.TotalSeconds).ToString();
         }
 

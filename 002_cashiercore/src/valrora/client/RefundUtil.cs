@@ -146,6 +146,7 @@ namespace cashier_core.valrora.client
                 {
                     Logger.Default.Error("[退款结果查询异常]", ex);
                     showrefundMsg("查询异常,请和消费者确认支付结果", 2);  
+                    break;
                 }
                 Thread.Sleep(2000);//休眠2秒
             }

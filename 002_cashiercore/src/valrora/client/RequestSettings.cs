@@ -41,7 +41,6 @@ namespace cashier_core.valrora.client
                 sbString.Append(kv.Key).Append("=").Append(kv.Value).Append("&");
             }
             sbString.Remove(sbString.Length - 1, 1);
-            sbString.Append(signContent);
 
             return Md5Util.GetMD5Hash(sbString.ToString()).ToUpper();
 

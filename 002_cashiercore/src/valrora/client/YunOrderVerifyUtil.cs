@@ -21,7 +21,7 @@ namespace cashier_core.valrora.client
             {
                 // The values go into the URL unescaped, so characters such as & or = in redeemCode
                 // would break the query.
-                var api = string.Format("/api/anon/cashier/redeem/verify/mchNo={0}&appId={1}&redeemCode={2}&deviceSn={3}&supplierId={4}",
+                var api = string.Format("/api/anon/cashier/redeem/verify?mchNo={0}&appId={1}&redeemCode={2}&deviceSn={3}&supplierId={4}",
                     Config.terminal.mchNo,
                     Config.terminal.appId,
                     redeemCode,

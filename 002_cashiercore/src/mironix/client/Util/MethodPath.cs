@@ -33,7 +33,7 @@ namespace cashier_core.mironix.client.Util
         public const String SCHEDULE_CURRENT = "plugins-manager/pc-schedule/current";
         public const String SCHEDULE_LIST = "plugins-manager/pc-schedule/list";
 
-        public const String SERVER_HOST = "http://payment.lorvavia.com";
+        public const String SERVER_HOST = "https://payment.lorvavia.com";
         public const String SERVER_PATH = "/gateway";
         public const String CHECK_CODE = "cashier.pay.check.code";
         public const String GET_CODE = "cashier.pay.code.get";

@@ -22,15 +22,14 @@ namespace cashier_core.mironix.client.Util
             return DateTime.Now.ToString("yyyyMMddHHmmss");
         }
 
+        private static readonly Random random = new Random();
+
         /// <summary>
         /// Prefix, a 14-digit local timestamp, then 0 to 998 without padding, so the result is 19
         /// to 21 characters long.
         /// </summary>
         public static String PayOrderNo()
         {
-            // A new Random per call is seeded from the clock, so two calls in the same tick can
-            // draw the same number.
-            var random = new Random();
             return String.Format("{0}{1}{2}",
                 ORDER_NO_PREFIX,
                 DateTime.Now.ToString("yyyyMMddHHmmss"),
@@ -39,7 +38,6 @@ namespace cashier_core.mironix.client.Util
 
         public static String RefundOrderNo()
         {
-            var random = new Random();
             return String.Format("{0}{1}{2}",
                 REFUND_ORDER_NO_PREFIX,
                 DateTime.Now.ToString("yyyyMMddHHmmss"),
@@ -47,22 +45,21 @@ namespace cashier_core.mironix.client.Util
         }
 
         /// <summary>
-        /// Converts a yuan string to whole cents, so "12.34" gives "1234". Text that does not parse
-        /// leaves f at zero and gives "0". Null input, or a value too large for int, also gives
-        /// "0". Half-cent fractions round to even, so "0.125" gives "12".
+        /// Converts a yuan string to whole cents, so "12.34" gives "1234". Text that does not parse,
+        /// null input, or a value too large for int throws. Half-cent fractions round to even, so
+        /// "0.125" gives "12".
         /// </summary>
         public static String MONEY(String m)
         {
             try
             {
-                decimal f = new decimal();
-                var t = decimal.TryParse(m.Trim(), out f);
+                decimal f = decimal.Parse(m.Trim());
                 int money = Convert.ToInt32(f * 100);
                 return money.ToString();
             }
             catch
             {
-                return "0";
+                throw new Exception("金额错误：" + m);
             }
         }
 

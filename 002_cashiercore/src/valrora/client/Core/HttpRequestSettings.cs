@@ -81,7 +81,7 @@ namespace cashier_core.valrora.client.Core
                 sb.Append(pair.Key).Append("=").Append(pair.Value).Append("&");
 
             }
-            sb.Remove(sb.Length - 1, 1);
+            if (sb.Length > 0) sb.Remove(sb.Length - 1, 1);
             return sb.ToString();
         }
 

@@ -47,6 +47,6 @@ namespace cashier_core.valrora.client.Util
         /// <summary>
         /// 卡券核销验证
         /// </summary>
-        public const string REDEEM_CODE_VERIFY = "/api/anon/cashier/redeem/verify/mchNo={0}&appId={1}&redeemCode={2}&deviceSn={3}&supplierId={4}";
+        public const string REDEEM_CODE_VERIFY = "/api/anon/cashier/redeem/verify?mchNo={0}&appId={1}&redeemCode={2}&deviceSn={3}&supplierId={4}";
     }
 }

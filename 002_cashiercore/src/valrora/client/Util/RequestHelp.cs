@@ -23,12 +23,13 @@ namespace cashier_core.valrora.client.Util
         {
             return DateTime.Now.ToString("yyyyMMddHHmmss");
         }
+        private static readonly Random ran = new Random();
+
         /// <summary>
         /// 生成订单号
         /// </summary>
         public static string PayOrderNo()
         {
-            Random ran = new Random();
             return string.Format("{0}{1}{2}", ORDER_NO_PREFIX,DateTime.Now.ToString("yyyyMMddHHmmss"), ran.Next(999));
         }
         /// <summary>
@@ -36,7 +37,6 @@ namespace cashier_core.valrora.client.Util
         /// </summary>
         public static string RefundOrderNo()
         {
-            Random ran = new Random();
             return string.Format("{0}{1}{2}", REFUND_ORDER_NO_PREFIX, DateTime.Now.ToString("yyyyMMddHHmmss"), ran.Next(999));
         }
 
@@ -48,17 +48,16 @@ namespace cashier_core.valrora.client.Util
         {
             try
             {
-                decimal money = 0M;
-                decimal.TryParse(m.Trim(),out money);
+                decimal money = decimal.Parse(m.Trim());
                 int me= Convert.ToInt32(money * 100);
                 return me.ToString();
             }catch{
-                return "0";
+                throw new Exception("金额错误：" + m);
             }
         }
         public static string GetTimeStamp()
         {
-            return Convert.ToInt64((DateTime.Now - new DateTime(1970, 1, 1, 0, 0, 0, 0)).TotalSeconds).ToString();
+            return Convert.ToInt64((DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, 0)).TotalSeconds).ToString();
         }
 
         public static PayParam payParam()
