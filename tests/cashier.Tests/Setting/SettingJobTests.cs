@@ -201,9 +201,30 @@ namespace cashier.Tests.Setting
                 .Invoke(picker, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 640, 480, 0) }));
             Assert.True(WaitFor(() => Find<TextBox>("txt_wx_3").Text == "640,480" && OpenForm(f => f is cashier_plug.Utils.FrmMouse) == null));
 
+            // Closed without a click, the picker still puts the window back where it was.
+            var at = Ui(() => FormObject.setting.Location);
+            Ui(() => FormObject.setting.BeginInvoke(new Action(() =>
+                typeof(Control).GetMethod("OnClick", nonPublic).Invoke(Find<PictureBox>("pic_wx_3"), new object[] { EventArgs.Empty }))));
+            Assert.True(WaitFor(() => (picker = OpenForm(f => f is cashier_plug.Utils.FrmMouse)) != null && picker.Visible));
+            Ui(() => picker.Close());
+            Assert.True(WaitFor(() => OpenForm(f => f is cashier_plug.Utils.FrmMouse) == null && FormObject.setting.Location == at));
+
             Save();
             Config.Load();
             Assert.Equal("click|640,480", (string)JObject.Parse(Config.setting.WxpayPressKey)["Step3"]);
+        }
+
+        /// <summary>
+        /// A save that fails on a value, here an emptied amount step, says so.
+        /// </summary>
+        [Fact]
+        public void SaveThatFailsSaysSo()
+        {
+            Open();
+            Ui(() => Find<ComboBox>("comb_ali_InputMoney").Text = "");
+            Save();
+            Assert.True(WaitFor(() => Log().Contains("[提示]保存失败")));
+            Ui(() => Find<ComboBox>("comb_ali_InputMoney").Text = "-1");
         }
 
         /// <summary>

@@ -1,5 +1,7 @@
 using System;
 using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using cashier.Tests.Core;
@@ -102,6 +104,74 @@ namespace cashier.Tests.Start
             var form = PayAtWindow(8.00m, Alipay, "MemberRecharge");
             PaidOrder(form);
             Assert.True(WaitFor(() => Log().Contains("[自动入账]未设置按键:MemberRecharge")));
+
+            // A top-up closed before paying leaves the next payment an ordinary one.
+            Ui(() => FormObject.led.ClearMoneyThread(0m));
+            FormObject.ShowPaying("MemberRecharge");
+            Ui(() => FormObject.payingFocus.Hide());
+            int replays = Regex.Matches(Log(), "自动入账").Count, topUps = Regex.Matches(Log(), "MemberRecharge").Count;
+            PaidOrder(PayAtWindow(6.00m, WeChat));
+            Assert.True(WaitFor(() => Regex.Matches(Log(), "自动入账").Count > replays));
+            Assert.Equal(topUps, Regex.Matches(Log(), "MemberRecharge").Count);
+        }
+
+        /// <summary>
+        /// The on-screen keypad types the amount with no warning while it is valid, and its
+        /// backspace takes out only the selected text.
+        /// </summary>
+        [Fact]
+        public void KeypadTypesTheAmountAndBackspaceTakesOutTheSelection()
+        {
+            Ui(() => FormObject.led.ClearMoneyThread(0m));
+            FormObject.ShowPaying();
+            KeypadOn(Ui(() => FormObject.payingFocus));
+            // The window the program opens instead when PayIsFocus is off takes the keys the same way.
+            IntPtr handle = FormObject.payingNoFocusHandle;
+            var noFocus = Ui(() => { var f = new CashierNoFocus(); f.Show(); f.DoPay(); return f; });
+            try
+            {
+                KeypadOn(noFocus);
+            }
+            finally
+            {
+                Ui(() => noFocus.Close());
+                FormObject.payingNoFocusHandle = handle;
+            }
+        }
+
+        private static void KeypadOn(Form form)
+        {
+            var money = Ui(() => Field<SkinTextBox>(form, "txtMoney").SkinTxt);
+            Ui(() => money.Focus());
+            foreach (string key in new[] { "D1", "D2", "D1" })
+            {
+                Keypad(form, key);
+            }
+            Assert.Equal("121", Ui(() => money.Text));
+            Assert.False(Ui(() => Field<Label>(form, "lblMsg").Visible));
+            Ui(() => money.Select(2, 1));
+            Keypad(form, "Back");
+            Assert.Equal("12", Ui(() => money.Text));
+            Ui(() => form.Hide());
+        }
+
+        /// <summary>
+        /// A keypad key as its buttons send it: message 1989 with the key's name.
+        /// </summary>
+        private static void Keypad(Form form, string key)
+        {
+            IntPtr lParam = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(cashier_common.util.win32api.Win32.My_lParam)));
+            try
+            {
+                Marshal.StructureToPtr(new cashier_common.util.win32api.Win32.My_lParam { i = 1, s = key }, lParam, false);
+                Ui(() => form.GetType().GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { Message.Create(form.Handle, 1989, IntPtr.Zero, lParam) }));
+            }
+            finally
+            {
+                Marshal.DestroyStructure(lParam, typeof(cashier_common.util.win32api.Win32.My_lParam));
+                Marshal.FreeHGlobal(lParam);
+            }
         }
 
         [Fact]

@@ -128,11 +128,17 @@ namespace cashier.Tests.Sync
             try
             {
                 Assert.Equal("23.45", led.WaitForAmount("23.45", 20000));
-                Assert.True(led.WaitFor(() => setting.Controls.Find("skinPictureBox1", true)[0] is PictureBox cut && cut.Image != null
-                    && setting.Controls.Find("skinPictureBox16", true)[0] is PictureBox gray && gray.Image != null));
+                var cut = (PictureBox)setting.Controls.Find("skinPictureBox1", true)[0];
+                var gray = (PictureBox)setting.Controls.Find("skinPictureBox16", true)[0];
+                Image shown = null, preview = null;
+                Assert.True(led.WaitFor(() => (shown = cut.Image) != null && (preview = gray.Image) != null));
                 // A new amount changes the picture enough to be read again.
                 DrawAmounts(image, "67.80");
                 Assert.Equal("67.80", led.WaitForAmount("67.80", 20000));
+                // The previews it replaces are disposed.
+                Assert.True(led.WaitFor(() => cut.Image != shown && gray.Image != preview));
+                Assert.Throws<ArgumentException>(() => shown.Width);
+                Assert.Throws<ArgumentException>(() => preview.Width);
             }
             finally
             {

@@ -5,8 +5,8 @@ namespace cashier_plug.Utils
 {
     /// <summary>
     /// Point picker: shows a screenshot over the whole primary screen and closes with OK on the
-    /// first left click, keeping the clicked screen point in <see cref="point"/>. It has no
-    /// cancel: the caller moved its own window off-screen and puts it back only on OK.
+    /// first left click, keeping the clicked screen point in <see cref="point"/>. The caller moved
+    /// its own window off-screen and puts it back when the picker closes, clicked or not.
     /// </summary>
     public class FrmMouse : Form
     {

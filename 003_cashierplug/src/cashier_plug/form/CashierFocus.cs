@@ -348,8 +348,8 @@ namespace cashier_plug.form
                 {
                     return;
                 }
-                // isMemberRecharge is set before the amount check and is cleared only in
-                // SuccessHide. Check still needs a code in the code box.
+                // isMemberRecharge is set before the amount check and is cleared in SuccessHide, or
+                // when the window hides. Check still needs a code in the code box.
                 isMemberRecharge = true;
                 decimal moeny = getLedMoeny();//同步
                 if (moeny == decimal.Zero)
@@ -812,7 +812,7 @@ namespace cashier_plug.form
                                 }
                                 else
                                 {
-                                    txtMoney.Text = txtMoney.Text.Replace(txtMoney.SkinTxt.SelectedText, "");
+                                    txtMoney.Text = txtMoney.Text.Remove(txtMoney.SkinTxt.SelectionStart, txtMoney.SkinTxt.SelectionLength);
                                 }
                             }
                             //选中付款码框
@@ -830,7 +830,7 @@ namespace cashier_plug.form
                                 }
                                 else
                                 {
-                                    txtCode.Text = txtCode.Text.Replace(txtCode.SkinTxt.SelectedText, "");
+                                    txtCode.Text = txtCode.Text.Remove(txtCode.SkinTxt.SelectionStart, txtCode.SkinTxt.SelectionLength);
                                 }
                             }
                             break;
@@ -864,7 +864,7 @@ namespace cashier_plug.form
                                 }
                                 else
                                 {
-                                    ShowMsg("请输入收款金额", 1);
+                                    HideMsg();
                                 }
                             }
                         }
@@ -936,6 +936,7 @@ namespace cashier_plug.form
                     posTimer.Stop();
                     txtCode.SkinTxt.Text = "";
                     txtMoney.SkinTxt.Text = "";
+                    isMemberRecharge = false;
                     // A dragged position is written to the config once, when the window hides,
                     // rather than on every move.
                     if (locationChange)

@@ -346,7 +346,8 @@ namespace cashier_plug.form
                 {
                     return;
                 }
-                // The flag stays set until SuccessHide clears it, even if validation fails below.
+                // The flag stays set until SuccessHide, or hiding the window, clears it, even if
+                // validation fails below.
                 isMemberRecharge = true;//是否会员充值标记
 
                 //从led料商获取金额
@@ -851,7 +852,7 @@ namespace cashier_plug.form
                                         }
                                         else
                                         {
-                                            txtMoney.Text = txtMoney.Text.Replace(txtMoney.SkinTxt.SelectedText, "");
+                                            txtMoney.Text = txtMoney.Text.Remove(txtMoney.SkinTxt.SelectionStart, txtMoney.SkinTxt.SelectionLength);
                                         }
                                     }
                                     if (txtCode.SkinTxt.Focused)
@@ -867,7 +868,7 @@ namespace cashier_plug.form
                                         }
                                         else
                                         {
-                                            txtCode.Text = txtCode.Text.Replace(txtCode.SkinTxt.SelectedText, "");
+                                            txtCode.Text = txtCode.Text.Remove(txtCode.SkinTxt.SelectionStart, txtCode.SkinTxt.SelectionLength);
                                         }
                                     }
                                     break;
@@ -904,7 +905,7 @@ namespace cashier_plug.form
                                             }
                                             else
                                             {
-                                                ShowMsg("请输入收款金额", 1);
+                                                HideMsg();
                                             }
                                         }
                                         // A second dot, or a dot typed into an empty field, is
@@ -974,6 +975,7 @@ namespace cashier_plug.form
                     posTimer.Stop();
                     txtCode.SkinTxt.Text = "";
                     txtMoney.SkinTxt.Text = "";
+                    isMemberRecharge = false;
                     // The position is saved only if the window moved, so hiding an unmoved popup
                     // never writes the config.
                     if (locationChange)

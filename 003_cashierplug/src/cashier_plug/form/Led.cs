@@ -340,14 +340,15 @@ namespace cashier_plug.form
                     case (int)Config.SyncMoneyType.Winform:
                         try
                         {
-                            // A bad or missing JSON config is swallowed here, which leaves window
-                            // capture stopped with nothing logged.
+                            // A bad or missing JSON config is logged here and leaves window capture
+                            // stopped.
                             var intelConfig = Newtonsoft.Json.JsonConvert.DeserializeObject<IntelligenceConfig>(cashier_common.util.Config.setting.winConfigStr);
                             cashier_plug.util.sync.cap.CaptureService.captureHelper.SetConfig(intelConfig);
                             cashier_plug.util.sync.cap.CaptureService.captureHelper.Start();
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            Logger.Default.Error("[窗口同步配置异常]", ex);
                         }
                         break;
                     case (int)Config.SyncMoneyType.VirtualPort:
@@ -646,7 +647,6 @@ namespace cashier_plug.form
                 int nWidth = Win32.GetSystemMetrics(0);
                 int nHeight = Win32.GetSystemMetrics(1);
                 IntPtr hBitmap = Win32.CreateCompatibleBitmap(hdcSrc, nWidth, nHeight);
-                var img = Image.FromHbitmap(hBitmap);
                 if (hBitmap != IntPtr.Zero)
                 {
                     IntPtr hOld = Win32.SelectObject(hdcDest, hBitmap);

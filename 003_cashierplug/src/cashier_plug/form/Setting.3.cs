@@ -249,7 +249,6 @@ namespace cashier_plug.form
             Utils.FrmMouse frmMouse = new Utils.FrmMouse(screen, bitmap);
             if (frmMouse.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                this.Location = oldPoint;
                 Point point = frmMouse.point;
                 // A picker and its step box are paired by name: "pic" becomes "txt", so pic_ali_3
                 // fills txt_ali_3. Every "pic" in the name is replaced, so the rest of the name
@@ -263,6 +262,10 @@ namespace cashier_plug.form
                 // AutoAccountSet saves this as the text half of the step.
                 if (textBox != null) textBox.Text = point.X.ToString() + "," + point.Y.ToString();
             }
+            this.Location = oldPoint;
+            frmMouse.Dispose();
+            graphics.Dispose();
+            bitmap.Dispose();
         }
 
 

@@ -144,8 +144,7 @@ namespace cashier_plug.form
 				cashier_plug.util.FormObject.main.RegisterHotKey();
 
 				// Merchant and store names are saved in the terminal config, separately. An
-				// exception earlier in this block skips them and is only logged, with no message
-				// shown.
+				// exception earlier in this block skips them, and the failure is shown.
 				Config.terminal.mchName = txtMerchantName.Text.Trim();
 				Config.terminal.storeName = txtStoreName.Text.Trim();
 				Config.SaveT(Config.terminal);
@@ -154,8 +153,8 @@ namespace cashier_plug.form
 			}
 			catch (Exception ex)
 			{
-				// Errors are logged only; the user gets no failure message.
 				Logger.Default.Error("[保存配置项异常]", ex);
+				FormUtil.msg("保存失败！\r\n" + ex.Message, MessageType.error, this, "LT");
 			}
 		}
 
@@ -321,18 +320,17 @@ namespace cashier_plug.form
 			{
 				string dir = AppDomain.CurrentDomain.BaseDirectory;
 				// Unregisters and then re-registers the component on a background thread. The
-				// one-second pause gives the "/u" process time to start before "/q" runs, because
-				// Process.Start does not wait.
+				// "/q" run waits for the "/u" run to exit, then for one more second.
 				Task.Factory.StartNew(new Action(() =>
 				{
 					if (Common.IsWindowsXP)
 					{
-						Process.Start(dir + "spmc0.exe", "/u /q");
+						Process.Start(dir + "spmc0.exe", "/u /q").WaitForExit();
 						Thread.Sleep(1000);
 						Process.Start(dir + "spmc0.exe", "/q");
 						return;
 					}
-					Process.Start(dir + "spmc1.exe", "/u /q");
+					Process.Start(dir + "spmc1.exe", "/u /q").WaitForExit();
 					Thread.Sleep(1000);
 					Process.Start(dir + "spmc1.exe", "/q");
 				}));

@@ -184,6 +184,7 @@ namespace cashier_plug.form
                                 // leaves room for the terminating null of WM_GETTEXT.
                                 Win32.SendMessage(SelectedHandle, Win32.WM_GETTEXT, new IntPtr(255), sb);
                                 g.DrawString(sb.ToString(), drawFont, Brushes.Red, 5, 5);
+                                drawFont.Dispose();
                             }
                         }
                     }
@@ -294,8 +295,9 @@ namespace cashier_plug.form
                     combPrintUSB.Items.Add(x);
                 });
             }
-            catch
+            catch (Exception ex)
             {
+                Logger.Default.Error("[刷新打印机列表异常]", ex);
             }
         }
 
@@ -487,6 +489,7 @@ namespace cashier_plug.form
 
         private void skinButtonReset_Click(object sender, EventArgs e)
         {
+            while (flowLayoutPanel1.Controls.Count > 0) { flowLayoutPanel1.Controls[0].Font.Dispose(); flowLayoutPanel1.Controls[0].Dispose(); }
             flowLayoutPanel1.Controls.Clear();
             textBoxAmount.Text = "";
             flowLayoutPanel1.Visible = false;
@@ -594,6 +597,7 @@ namespace cashier_plug.form
             {
                 return;
             }
+            while (flowLayoutPanel1.Controls.Count > 0) { flowLayoutPanel1.Controls[0].Font.Dispose(); flowLayoutPanel1.Controls[0].Dispose(); }
             flowLayoutPanel1.Controls.Clear();
             skinLabel27.Visible = false;
             CaptureService.captureHelper.DynamicCapture2(textBoxAmount.Text, args =>
@@ -681,18 +685,25 @@ namespace cashier_plug.form
                     return;
                 }
                 // The image is scaled down when it is taller or wider than skinPictureBox16, using
-                // that box's size even though it is shown in skinPictureBox1.
+                // that box's size even though it is shown in skinPictureBox1. The images replaced
+                // here are disposed.
+                Image oldImage = skinPictureBox1.Image;
+                Bitmap oldCache = Common.OcrCache;
                 if (skinPictureBox16.Size.Height < image.Height || skinPictureBox16.Size.Width < image.Width)
                 {
-                    Image image1 = (Image)image.Clone();
-                    skinPictureBox1.Image = (Image)Common.ZoomImage(new Bitmap(image1), skinPictureBox16.Height, skinPictureBox16.Width).Clone();
+                    using (Bitmap image1 = new Bitmap(image))
+                    {
+                        skinPictureBox1.Image = Common.ZoomImage(image1, skinPictureBox16.Height, skinPictureBox16.Width);
+                    }
                 }
                 else
                 {
                     skinPictureBox1.Image = (Image)image.Clone();
                 }
-                // OcrCache gets its own clone, so it does not share the caller's image.
-                Common.OcrCache = new Bitmap((Image)image.Clone());
+                // OcrCache gets its own copy, so it does not share the caller's image.
+                Common.OcrCache = new Bitmap(image);
+                oldImage?.Dispose();
+                oldCache?.Dispose();
                 RefreshPreviewImage();
             }
             catch (Exception ex)
@@ -732,10 +743,13 @@ namespace cashier_plug.form
                 }                
                 OCRHelp.CaptureFromBitmap(bitmap, (bitmap1) => {
                     // The callback's bitmap is cloned and that clone is disposed after scaling.
-                    // The picture box keeps a separate clone of the scaled result.
+                    // The picture box keeps the scaled result, and the image it replaces is
+                    // disposed.
                     var bmp = (Bitmap)bitmap1.Clone();
-                    skinPictureBox16.Image = (Image)Common.ZoomImage(bmp, skinPictureBox16.Height, skinPictureBox16.Width).Clone();
+                    var oldPreview = skinPictureBox16.Image;
+                    skinPictureBox16.Image = Common.ZoomImage(bmp, skinPictureBox16.Height, skinPictureBox16.Width);
                     bmp.Dispose();
+                    oldPreview?.Dispose();
                 });
             }
             catch (Exception ex)

@@ -163,6 +163,10 @@ namespace cashier_plug.util.PrintModel
             fontSize = Config.setting.FontSize;
             Height = Config.setting.Height;
             
+            // The fonts of the previous ticket are disposed before new ones are made.
+            _normalFont?.Dispose();
+            _largerFont?.Dispose();
+            font?.Dispose();
             _normalFont = new Font(fontString, fontSize);
             // The larger font is two points bigger unless the configured size is already above 10.
             // For example, 8 becomes 10, while 12 stays 12.
@@ -317,8 +321,8 @@ namespace cashier_plug.util.PrintModel
                     // row, even when it is longer than one row.
                     int charNum = (int)(Math.Floor(this.PrintLength / charLength));
                     string newContent = content.Substring(0, charNum);
-                    string newContent1 = content.Substring(charNum, charNum);
-                    string newContent2 = content.Substring(charNum * 2, content.Length - charNum * 2);
+                    string newContent1 = content.Substring(charNum, Math.Min(charNum, content.Length - charNum));
+                    string newContent2 = content.Substring(Math.Min(charNum * 2, content.Length));
                     if (!String.IsNullOrEmpty(title))
                     {
                         g.DrawString(title, printFont, brush, 0, y);
@@ -813,6 +817,7 @@ namespace cashier_plug.util.PrintModel
                         e.Graphics, 0, ref height); 
                     DoubleColumnsAutoPrintWrap("收款笔数", string.Format("{0}笔", totalResult.YSFPAY.payCount), e.Graphics, 0,
                         ref height);
+                    e.Graphics.DrawString(new string('-', Length), LineFont, brush, 0, height);
                     height += Height;
                     //其他
                     SingleColumnAutoPrintWrap("其他", "", e.Graphics, 0, ref height);
@@ -820,14 +825,6 @@ namespace cashier_plug.util.PrintModel
                         e.Graphics, 0, ref height);
                     DoubleColumnsAutoPrintWrap("收款笔数", string.Format("{0}笔", totalResult.OTHER.payCount), e.Graphics, 0,
                         ref height);
-                    e.Graphics.DrawString(new string('-', Length), LineFont, brush, 0, height);
-                    height += Height;
-                    //云闪付
-                    SingleColumnAutoPrintWrap("云闪付", "", e.Graphics, 0, ref height);
-                    DoubleColumnsAutoPrintWrap("收款金额", Common.MONEY(totalResult.YSFPAY.payAmount.ToString()) + "元",
-                        e.Graphics, 0, ref height); 
-                    DoubleColumnsAutoPrintWrap("收款笔数", string.Format("{0}笔", totalResult.YSFPAY.payCount), e.Graphics, 0,
-                        ref height);                   
                     e.Graphics.DrawString(new string('-', Length), LineFont, brush, 0, height);
                     height += Height;
                     //微信退款
@@ -1196,6 +1193,7 @@ namespace cashier_plug.util.PrintModel
 
             // Height advances by the encoded image height.
             height += image.Height;
+            image.Dispose();
         }
         #endregion
 
@@ -1237,6 +1235,7 @@ namespace cashier_plug.util.PrintModel
             int imgWidth = 115;
 
             g.DrawImage(bitmap, this.PrintLength - imgWidth > 0 ? (this.PrintLength - imgWidth) / 2 : 0, height, imgWidth, imgWidth);
+            bitmap.Dispose();
             // One blank row follows the code.
             height = height + imgWidth + Height;
         }
@@ -1274,6 +1273,7 @@ namespace cashier_plug.util.PrintModel
             int imgWidth = 115;
             // This uses the same 115-unit centred placement as the order QR code.
             g.DrawImage(bitmap, this.PrintLength - imgWidth > 0 ? (this.PrintLength - imgWidth) / 2 : 0, height, imgWidth, imgWidth);
+            bitmap.Dispose();
             height = height + imgWidth + Height;
         }
 

@@ -241,7 +241,7 @@ namespace cashier_plug.util.PrintModel
                 // posType stays 0 when PrintPageType is not numeric.
                 int.TryParse(cashier_common.util.Config.yunPrint.PrintPageType, out posType);
                 var multiplier = PrintTicketHelper.Instance.GetMultiplier(posType);
-                var posWidth = PrintTicketHelper.Instance.GetPosWidth(Convert.ToInt32(cashier_common.util.Config.yunPrint.PrintPageType));
+                var posWidth = PrintTicketHelper.Instance.GetPosWidth(posType);
                 doc.AddBarcodeImage(barcode, posWidth, 60, BarcodeType.CODE128, multiplier,
                    PrintTicketHelper.Instance.BitmapSliceWithFeedLines);
             }
@@ -299,10 +299,10 @@ namespace cashier_plug.util.PrintModel
                 foreach (var line in lines)
                 {
                     string[] info1 = line.Split(new[] { "：" }, StringSplitOptions.None);
-                    // A line stays on one row only if label and value fit without the colon.
+                    // A line stays on one row only if label, colon (two bytes) and value fit.
                     // Otherwise the label with its colon and the value are printed on separate
                     // rows.
-                    if (CalculateBarSpaceCount(info1, size) >= 0)
+                    if (CalculateBarSpaceCount(info1, size) >= 2)
                     {
                         doc.PrintLine(line, true);
                     }
@@ -336,7 +336,7 @@ namespace cashier_plug.util.PrintModel
                         doc.PrintLine(sp[0], true);
                         doc.PrintLine(sp[1], true);
                     }
-                    else if (byteCount >= 1)
+                    else if (byteCount >= 0)
                     {
                         var str = sp[0] + new string(' ', byteCount) + sp[1];
                         doc.PrintLine(str, true); ;
@@ -486,7 +486,7 @@ namespace cashier_plug.util.PrintModel
                 foreach (var sp in details)
                 {
                     string[] info1 = sp.Split(new[] { "：" }, StringSplitOptions.None);
-                    if (CalculateBarSpaceCount(info1, size) >= 0)
+                    if (CalculateBarSpaceCount(info1, size) >= 2)
                     {
                         doc.PrintLine(sp, true);
                     }
@@ -558,7 +558,7 @@ namespace cashier_plug.util.PrintModel
                   "结束时间：" + cEntity.ShiftsEndDate }, p =>
                 {
                     string[] info1 = p.Split(new[] { "：" }, StringSplitOptions.None);
-                    if (CalculateBarSpaceCount(info1, size) >= 0)
+                    if (CalculateBarSpaceCount(info1, size) >= 2)
                     {
                         doc.PrintLine(p, true);
                     }
@@ -634,7 +634,7 @@ namespace cashier_plug.util.PrintModel
                             doc.PrintLine(p[0], true);
                             doc.PrintLine(p[1], true);
                         }
-                        else if (byteCount >= 1)
+                        else if (byteCount >= 0)
                         {
                             var str = p[0] + new string(' ', byteCount) + p[1];
                             doc.PrintLine(str, true);
@@ -687,7 +687,7 @@ namespace cashier_plug.util.PrintModel
                   "结束时间：" + totalResult.dtEnd }, p =>
                 {
                     string[] info1 = p.Split(new[] { "：" }, StringSplitOptions.None);
-                    if (CalculateBarSpaceCount(info1, size) >= 0)
+                    if (CalculateBarSpaceCount(info1, size) >= 2)
                     {
                         doc.PrintLine(p, true);
                     }
@@ -719,7 +719,7 @@ namespace cashier_plug.util.PrintModel
                             doc.PrintLine(p[0], true);
                             doc.PrintLine(p[1], true);
                         }
-                        else if (byteCount >= 1)
+                        else if (byteCount >= 0)
                         {
                             var str = p[0] + new string(' ', byteCount) + p[1];
                             doc.PrintLine(str, true);
@@ -744,7 +744,7 @@ namespace cashier_plug.util.PrintModel
                             doc.PrintLine(p[0], true);
                             doc.PrintLine(p[1], true);
                         }
-                        else if (byteCount >= 1)
+                        else if (byteCount >= 0)
                         {
                             var str = p[0] + new string(' ', byteCount) + p[1];
                             doc.PrintLine(str, true);
@@ -769,7 +769,7 @@ namespace cashier_plug.util.PrintModel
                             doc.PrintLine(p[0], true);
                             doc.PrintLine(p[1], true);
                         }
-                        else if (byteCount >= 1)
+                        else if (byteCount >= 0)
                         {
                             var str = p[0] + new string(' ', byteCount) + p[1];
                             doc.PrintLine(str, true);
@@ -793,7 +793,7 @@ namespace cashier_plug.util.PrintModel
                             doc.PrintLine(p[0], true);
                             doc.PrintLine(p[1], true);
                         }
-                        else if (byteCount >= 1)
+                        else if (byteCount >= 0)
                         {
                             var str = p[0] + new string(' ', byteCount) + p[1];
                             doc.PrintLine(str, true);
@@ -818,7 +818,7 @@ namespace cashier_plug.util.PrintModel
                             doc.PrintLine(p[0], true);
                             doc.PrintLine(p[1], true);
                         }
-                        else if (byteCount >= 1)
+                        else if (byteCount >= 0)
                         {
                             var str = p[0] + new string(' ', byteCount) + p[1];
                             doc.PrintLine(str, true);
@@ -842,7 +842,7 @@ namespace cashier_plug.util.PrintModel
                             doc.PrintLine(p[0], true);
                             doc.PrintLine(p[1], true);
                         }
-                        else if (byteCount >= 1)
+                        else if (byteCount >= 0)
                         {
                             var str = p[0] + new string(' ', byteCount) + p[1];
                             doc.PrintLine(str, true);
@@ -871,7 +871,7 @@ namespace cashier_plug.util.PrintModel
                             doc.PrintLine(p[0], true);
                             doc.PrintLine(p[1], true);
                         }
-                        else if (byteCount >= 1)
+                        else if (byteCount >= 0)
                         {
                             var str = p[0] + new string(' ', byteCount) + p[1];
                             doc.PrintLine(str, true);
@@ -901,7 +901,7 @@ namespace cashier_plug.util.PrintModel
                             doc.PrintLine(p[0], true);
                             doc.PrintLine(p[1], true);
                         }
-                        else if (byteCount >= 1)
+                        else if (byteCount >= 0)
                         {
                             var str = p[0] + new string(' ', byteCount) + p[1];
                             doc.PrintLine(str, true);

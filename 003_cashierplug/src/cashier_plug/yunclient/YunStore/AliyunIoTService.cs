@@ -122,6 +122,8 @@ namespace cashier_plug.yunclient.YunStore
             _timer?.Stop();
             _timer?.Close();
             _restartTimes = 0;
+            // the connection starts now, so the first heartbeat is due MAX_HEARTBEAT_INTERVAL from here
+            _lastTimetamp = DateTime.Now.Ticks / 10000;
             _timer = new System.Timers.Timer(10000);
             _timer.Elapsed += (o, e) => { HeartbeatCheck(); };
             _timer.Start();
@@ -140,7 +142,7 @@ namespace cashier_plug.yunclient.YunStore
                 return;
             }
 
-            if (string.IsNullOrEmpty(Config.yunPrint.ClientId)&&string.IsNullOrEmpty(Config.yunPrint.MqttUrl))
+            if (string.IsNullOrEmpty(Config.yunPrint.ClientId)||string.IsNullOrEmpty(Config.yunPrint.MqttUrl))
             {
                 Logger.Default.Error("mqtt参数为空！");
                 PrintService.Instance.Stop();
@@ -150,6 +152,7 @@ namespace cashier_plug.yunclient.YunStore
 
             PrintService.Instance.Start();
 
+            StartCheckTimer();
             StartMqttThread();
         }
         private readonly string MqttClientId = "${clientId}|securemode=3,signmethod=hmacsha1|";
