@@ -43,8 +43,6 @@ namespace cashier_plug.yunclient.YunStore
 
         public void Start()
         {
-            // the one instance is started again at each register: a fresh start counts restarts anew
-            _restartTimes = 0;
             GetIotDevice();
         }
 
