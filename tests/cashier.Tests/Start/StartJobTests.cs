@@ -113,6 +113,36 @@ namespace cashier.Tests.Start
             PaidOrder(PayAtWindow(6.00m, WeChat));
             Assert.True(WaitFor(() => Regex.Matches(Log(), "自动入账").Count > replays));
             Assert.Equal(topUps, Regex.Matches(Log(), "MemberRecharge").Count);
+
+            // The window the program opens instead when PayIsFocus is off clears it the same way.
+            IntPtr handle = FormObject.payingNoFocusHandle;
+            var noFocus = Ui(() =>
+            {
+                FormObject.led.ClearMoneyThread(0m);
+                var f = new CashierNoFocus();
+                f.Show();
+                f.DoPay("MemberRecharge");
+                f.Hide();
+                return f;
+            });
+            try
+            {
+                replays = Regex.Matches(Log(), "自动入账").Count;
+                Ui(() =>
+                {
+                    FormObject.led.ClearMoneyThread(5.00m);
+                    noFocus.Show();
+                    noFocus.DoPay(WeChat);
+                    Field<SkinButton>(noFocus, "btnSubmit").PerformClick();
+                });
+                Assert.True(WaitFor(() => Regex.Matches(Log(), "自动入账").Count > replays), Ui(() => Field<Label>(noFocus, "lblMsg").Text));
+                Assert.Equal(topUps, Regex.Matches(Log(), "MemberRecharge").Count);
+            }
+            finally
+            {
+                Ui(() => noFocus.Close());
+                FormObject.payingNoFocusHandle = handle;
+            }
         }
 
         /// <summary>
