@@ -700,8 +700,9 @@ namespace cashier_plug.form
                 {
                     skinPictureBox1.Image = (Image)image.Clone();
                 }
-                // OcrCache gets its own copy, so it does not share the caller's image.
+                // OcrCache gets its own copy, so the frame OCRHelp handed over is disposed here.
                 Common.OcrCache = new Bitmap(image);
+                image.Dispose();
                 oldImage?.Dispose();
                 oldCache?.Dispose();
                 RefreshPreviewImage();

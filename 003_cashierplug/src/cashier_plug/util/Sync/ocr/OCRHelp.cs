@@ -261,7 +261,7 @@ namespace cashier_plug.util.Sync.ocr
                 {
                     text = global::ocr.OcrEngine.Instance.DetectText(bitmap);
                 }
-                // Not disposed here: the handlers (Setting.UISet) read it later, on the UI thread.
+                // Not disposed here: the handler (Setting.UISet) reads it later, on the UI thread, and disposes it.
                 OcrResult?.Invoke(ToBitmap(frame), text);
                 var match = Regex.Match(text.Replace(",", ""), "[0-9]+([.][0-9]+)?");
                 decimal amount;
