@@ -20,14 +20,9 @@ namespace cashier_core.merchant
         public override string GetSign()
         {
             List<KeyValuePair<string, string>> requestList = new List<KeyValuePair<string, string>>();
-            string requestSign = string.Empty;
             foreach (KeyValuePair<string, string> param in this.RequestParams)
             {
-                if (param.Key == this.GetSignKey())
-                {
-                    requestSign = param.Value;
-                }
-                else
+                if (param.Key != this.GetSignKey())
                 {
                     requestList.Add(new KeyValuePair<string, string>(param.Key, param.Value));
                 }

@@ -121,9 +121,9 @@ namespace cashier_core.payment
                 }
                 try
                 {
-                    var queryparam = RequestHelp.refundQueryParam();
-                    queryparam.refundOrderId = refundResult.refundOrderId.ToString();
-                    var baseRes = HttpClient.DoPost<BaseResult>(MethodPath.ORDER_QUERY_REFUND, queryparam);
+                    var queryParam = RequestHelp.refundQueryParam();
+                    queryParam.refundOrderId = refundResult.refundOrderId.ToString();
+                    var baseRes = HttpClient.DoPost<BaseResult>(MethodPath.ORDER_QUERY_REFUND, queryParam);
                     Logger.Default.Info(string.Format("[退款结果查询]：{0}", Newtonsoft.Json.JsonConvert.SerializeObject(baseRes)));
                     if (baseRes.isSuccess)
                     {
@@ -152,9 +152,9 @@ namespace cashier_core.payment
                         break;
                     }
                 }
-                catch (WebException curr)
+                catch (WebException ex)
                 {
-                    Logger.Default.Error("[退款状态查询发生网络异常]", curr);
+                    Logger.Default.Error("[退款状态查询发生网络异常]", ex);
                 }
                 catch (Exception ex)
                 {

@@ -33,18 +33,17 @@ namespace cashier_core.payment
         public override string GetSign()
         {
             List<KeyValuePair<string, string>> list = new List<KeyValuePair<string, string>>();
-            string sign = string.Empty;
-            // The existing sign value is pulled out and not signed.
+            // The sign pair is left out of the signature.
             foreach (var pair in RequestParams)
             {
                 if (pair.Key == "sign")
                 {
-                    sign = pair.Value;
                     continue;
                 }
                 list.Add(new KeyValuePair<string, string>(pair.Key, pair.Value));
             }
-            list.Sort(new Comparison<KeyValuePair<string, string>>(ComparisonKeyValuePair));
+            list.Sort(ComparisonKeyValuePair);
+
             // The key pair goes last, after sorting, so it never falls into alphabetical order.
             list.Add(new KeyValuePair<string, string>("key", Common.DecryptDES(Config.terminal.appSecret)));
             var sb = new StringBuilder();

@@ -74,13 +74,13 @@ namespace cashier_core.payment
                         {
                             if (!string.IsNullOrEmpty(itemCode))
                             {
-                                string bee = itemCode.Trim().Replace(" ", "");
-                                if (bee.Length>= Config.setting.couponCodeLenght)//最低长度核销
+                                string markNo = itemCode.Trim().Replace(" ", "");
+                                if (markNo.Length>= Config.setting.couponCodeLenght)//最低长度核销
                                 {
                                     //构建商品明细
                                     GoodsDetail detail = new GoodsDetail
                                     {
-                                        goodsId = bee,
+                                        goodsId = markNo,
                                         quantity = 1,
                                         price = "999999",
                                         goodsName = "卡券核销商品"
@@ -170,24 +170,24 @@ namespace cashier_core.payment
         {
             showPayMsg("请等待顾客输入密码", 3);
 
-            int Timeout = 1000 * 30;
+            int timeout = 1000 * 30;
             if (Config.setting.PayWait > 0)
             {
-                Timeout = Config.setting.PayWait * 1000;
+                timeout = Config.setting.PayWait * 1000;
             }
             int startTick = Environment.TickCount;
             while (isPayPolling)
             {
-                if (Environment.TickCount - startTick > Timeout)
+                if (Environment.TickCount - startTick > timeout)
                 {
                     showPayMsg("支付超时,请和消费者确认支付结果", 2);
                     return;
                 }
                 try
                 {
-                    var queryparam = RequestHelp.payQueryParam();
-                    queryparam.payOrderId = result.payOrderId;
-                    var returnData = HttpClient.DoPost<BaseResult>(MethodPath.ORDER_QUERY, queryparam);
+                    var queryParam = RequestHelp.payQueryParam();
+                    queryParam.payOrderId = result.payOrderId;
+                    var returnData = HttpClient.DoPost<BaseResult>(MethodPath.ORDER_QUERY, queryParam);
                     Logger.Default.Info(string.Format("[支付结果查询]：{0}", Newtonsoft.Json.JsonConvert.SerializeObject(returnData)));
 
                     // A rejected query shows nothing and keeps polling until the timeout.

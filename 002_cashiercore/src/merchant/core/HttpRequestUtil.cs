@@ -173,9 +173,7 @@ namespace cashier_core.merchant.core
                 // happen before GetResponse.
                 using (var sw = new StreamWriter(request.GetRequestStream()))
                 {
-                    string postContent = param.GetPostData();
-
-                    sw.Write(postContent);
+                    sw.Write(param.GetPostData());
                 }
 
 
@@ -215,7 +213,8 @@ namespace cashier_core.merchant.core
             bool gzip = false;
             if (contentEncoding != null)
             {
-                gzip = (contentEncoding.ToString() == "gzip");
+                gzip = contentEncoding == "gzip";
+
             }
 
             if (gzip)

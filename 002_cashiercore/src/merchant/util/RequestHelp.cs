@@ -30,7 +30,7 @@ namespace cashier_core.merchant.util
             return DateTime.Now.ToString("yyyyMMddHHmmss");
         }
 
-        private static readonly Random rd = new Random();
+        private static readonly Random random = new Random();
 
         /// <summary>
         /// 构造支付订单号
@@ -38,7 +38,7 @@ namespace cashier_core.merchant.util
         /// <returns></returns>
         public static string PayOrderNo()
         {
-            return string.Format("{0}{1}{2}", ORDER_NO_PREFIX, DateTime.Now.ToString("yyyyMMddHHmmss"), rd.Next(999));
+            return string.Format("{0}{1}{2}", ORDER_NO_PREFIX, DateTime.Now.ToString("yyyyMMddHHmmss"), random.Next(999));
         }
         /// <summary>
         /// 构造退款订单号
@@ -46,7 +46,7 @@ namespace cashier_core.merchant.util
         /// <returns></returns>
         public static string RefundOrderNo()
         {
-            return string.Format("{0}{1}{2}", REFUND_ORDER_NO_PREFIX, DateTime.Now.ToString("yyyyMMddHHmmss"), rd.Next(999));
+            return string.Format("{0}{1}{2}", REFUND_ORDER_NO_PREFIX, DateTime.Now.ToString("yyyyMMddHHmmss"), random.Next(999));
         }
 
         /// <summary>
@@ -59,8 +59,8 @@ namespace cashier_core.merchant.util
             try
             {
                 decimal m = decimal.Parse(money.Trim());
-                var tmp = Convert.ToInt32(m * 100);
-                return tmp.ToString();
+                return Convert.ToInt32(m * 100).ToString();
+
             }
             catch
             {
@@ -84,19 +84,19 @@ namespace cashier_core.merchant.util
         /// <returns></returns>
         public static PayParam payParam()
         {
-            PayParam _LoginActivation = new PayParam();
-            _LoginActivation.mchNo = Config.terminal.mchNo;
-            _LoginActivation.appId = Config.terminal.appId;
-            _LoginActivation.storeId = Config.terminal.storeId;
-            _LoginActivation.mchOrderNo = PayOrderNo();
-            _LoginActivation.wayCode = "AUTO_BAR";
-            _LoginActivation.currency = "cny";
-            _LoginActivation.subject = Common.getSubject();
-            _LoginActivation.body = Common.getBody();
-            _LoginActivation.reqTime = GetTimeStamp();
-            _LoginActivation.version = "1.0";
-            _LoginActivation.signType = "MD5";
-            return _LoginActivation;
+            PayParam payParam = new PayParam();
+            payParam.mchNo = Config.terminal.mchNo;
+            payParam.appId = Config.terminal.appId;
+            payParam.storeId = Config.terminal.storeId;
+            payParam.mchOrderNo = PayOrderNo();
+            payParam.wayCode = "AUTO_BAR";
+            payParam.currency = "cny";
+            payParam.subject = Common.getSubject();
+            payParam.body = Common.getBody();
+            payParam.reqTime = GetTimeStamp();
+            payParam.version = "1.0";
+            payParam.signType = "MD5";
+            return payParam;
         }
 
         public static PayQueryParam payQueryParam()

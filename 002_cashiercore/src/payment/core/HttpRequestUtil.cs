@@ -166,7 +166,8 @@ namespace cashier_core.payment.core
             var isgzip = false;
             if (content_encoding != null)
             {
-                isgzip = content_encoding.ToString() == "gzip";
+                isgzip = content_encoding == "gzip";
+
             }
 
             string responseString;

@@ -60,8 +60,8 @@ namespace cashier_core.payment.util
                 decimal price = decimal.Parse(m.Trim());
                 // Convert.ToInt32 rounds half to even, so 0.005 yuan becomes 0 fen and 0.015
                 // becomes 2.
-                int _price = Convert.ToInt32(price * 100);
-                return _price.ToString();
+                return Convert.ToInt32(price * 100).ToString();
+
             }
             catch
             {

@@ -20,12 +20,12 @@ namespace cashier_core.valrora.client
         /// </summary>
         public static PayQueryResult getOrderInfo(string payOrderId)
         {
-            PayQueryParam requestBiz = RequestHelp.payQueryParam();
+            PayQueryParam queryParam = RequestHelp.payQueryParam();
 
-            requestBiz.payOrderId = payOrderId;
+            queryParam.payOrderId = payOrderId;
 
             // A network failure throws from here rather than returning null.
-            BaseResult response = HttpClient.DoPost<BaseResult>("/api/pay/query", requestBiz);
+            BaseResult response = HttpClient.DoPost<BaseResult>(MethodPath.ORDER_QUERY, queryParam);
             Logger.Default.Info(string.Format("[支付结果查询]：{0}",JsonConvert.SerializeObject(response)));
             if (response.isSuccess)
             {

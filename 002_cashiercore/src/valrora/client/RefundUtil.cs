@@ -43,7 +43,7 @@ namespace cashier_core.valrora.client
                     RefundParam refundParam = RequestHelp.refundParam();
                     refundParam.payOrderId = oriReqMsgId;
                     refundParam.refundAmount = Common.MONEYTOYUAN(refundAmt.Trim());
-                    BaseResult baseResult = HttpClient.DoPost<BaseResult>("/api/refund/refundOrder", refundParam);
+                    BaseResult baseResult = HttpClient.DoPost<BaseResult>(MethodPath.ORDER_REFUND, refundParam);
                     if (!baseResult.isSuccess)
                     {
                         Logger.Default.Warn("[退款异常]", baseResult);
@@ -107,27 +107,27 @@ namespace cashier_core.valrora.client
                 {
                     RefundQueryParam refundQueryParam = RequestHelp.refundQueryParam();
                     refundQueryParam.refundOrderId = refundResult.refundOrderId.ToString();
-                    BaseResult queryResult = HttpClient.DoPost<BaseResult>("/api/refund/query", refundQueryParam);
+                    BaseResult queryResult = HttpClient.DoPost<BaseResult>(MethodPath.ORDER_QUERY_REFUND, refundQueryParam);
                     Logger.Default.Info(string.Format("[退款结果查询]：{0}", JsonConvert.SerializeObject(queryResult)));
                     if(queryResult.isSuccess)
                     {
-                        RefundQueryResult refundResultSuccess = JsonObjectConverter<RefundQueryResult>.Instance.Convert(
+                        RefundQueryResult refundQueryResult = JsonObjectConverter<RefundQueryResult>.Instance.Convert(
                             queryResult.data.ToString());
-                        if(refundResultSuccess.state.Equals("2"))
+                        if(refundQueryResult.state.Equals("2"))
                         {
-                            doRefundSuccess(refundResultSuccess);
+                            doRefundSuccess(refundQueryResult);
                             break;
                         }
-                        else if (refundResultSuccess.state.Equals("3") || refundResultSuccess.state.Equals("4"))
+                        else if (refundQueryResult.state.Equals("3") || refundQueryResult.state.Equals("4"))
                         {
-                            showrefundMsg("退款失败," + refundResultSuccess.errMsg, 5);
+                            showrefundMsg("退款失败," + refundQueryResult.errMsg, 5);
                             break;
                         }else if(Config.setting.SkipRefundCheck==1 &&
-                            refundResultSuccess.state.Equals("1"))
+                            refundQueryResult.state.Equals("1"))
                         {
-                            refundResultSuccess.state = "2";
-                            refundResultSuccess.successTime = RandomStringUtil.GetTimeStamp();
-                            doRefundSuccess(refundResultSuccess);
+                            refundQueryResult.state = "2";
+                            refundQueryResult.successTime = RandomStringUtil.GetTimeStamp();
+                            doRefundSuccess(refundQueryResult);
                             break;
                         }
                     }

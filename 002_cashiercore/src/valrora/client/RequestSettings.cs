@@ -22,12 +22,10 @@ namespace cashier_core.valrora.client
         public override string GetSign()
         {
             List<KeyValuePair<string, string>> keyValuePairs = new List<KeyValuePair<string, string>>();
-            string signContent = string.Empty;
             foreach (KeyValuePair<string, string> kv in RequestParams)
             {
                 if (kv.Key == "sign")
                 {
-                    signContent = kv.Value;
                     continue;
                 }
                 keyValuePairs.Add(new KeyValuePair<string, string>(kv.Key, kv.Value));

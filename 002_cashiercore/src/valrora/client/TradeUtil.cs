@@ -42,7 +42,7 @@ namespace cashier_core.valrora.client
 
             Task.Factory.StartNew(() =>
             {
-                if (Common.ValidateCode(code.Trim()) == 0)
+                if (Common.ValidateCode(code.Trim()) == PayType.NOT_FOUND)
                 {
                     showPayMsg("请扫描或输入正确的付款码", 2);
                     return;
@@ -83,7 +83,7 @@ namespace cashier_core.valrora.client
                         }
                        
                     }
-                    BaseResult baseResult = HttpClient.DoPost<BaseResult>("/api/pay/unifiedOrder", payParam);
+                    BaseResult baseResult = HttpClient.DoPost<BaseResult>(MethodPath.BAR_CODE_PAY, payParam);
                     Logger.Default.Info(string.Format("[支付结果]：{0}", JsonConvert.SerializeObject(baseResult)));
                     if (!baseResult.isSuccess)
                     {
@@ -160,25 +160,25 @@ namespace cashier_core.valrora.client
                 {
                     PayQueryParam payQueryParam = RequestHelp.payQueryParam();            
                     payQueryParam.payOrderId = result.payOrderId;
-                    BaseResult queryResult = HttpClient.DoPost<BaseResult>("/api/pay/query", payQueryParam);
+                    BaseResult queryResult = HttpClient.DoPost<BaseResult>(MethodPath.ORDER_QUERY, payQueryParam);
                     Logger.Default.Info(string.Format("[支付结果查询]：{0}", JsonConvert.SerializeObject(queryResult)));
                     if (queryResult.isSuccess)
                     {
-                        PayQueryResult payResultSuccess = JsonObjectConverter<PayQueryResult>.Instance.Convert(
+                        PayQueryResult payQueryResult = JsonObjectConverter<PayQueryResult>.Instance.Convert(
                             queryResult.data.ToString());
-                        if (payResultSuccess.state.Equals("2"))
+                        if (payQueryResult.state.Equals("2"))
                         {
-                            doPaySuccess(payResultSuccess);
+                            doPaySuccess(payQueryResult);
                             break;
                         }
-                        else if (payResultSuccess.state.Equals("3"))
+                        else if (payQueryResult.state.Equals("3"))
                         {
-                            showPayMsg( string.Format("{0}:{1}", payResultSuccess.errCode, payResultSuccess.errMsg),5);
+                            showPayMsg( string.Format("{0}:{1}", payQueryResult.errCode, payQueryResult.errMsg),5);
                             return;
                         }
-                        else if (!payResultSuccess.state.Equals("1"))
+                        else if (!payQueryResult.state.Equals("1"))
                         {
-                            showPayMsg( string.Format("{0}:{1}", payResultSuccess.errCode, payResultSuccess.errMsg),5);
+                            showPayMsg( string.Format("{0}:{1}", payQueryResult.errCode, payQueryResult.errMsg),5);
                             return;
                         }
                     }

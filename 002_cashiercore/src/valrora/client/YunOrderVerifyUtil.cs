@@ -21,7 +21,7 @@ namespace cashier_core.valrora.client
             {
                 // The values go into the URL unescaped, so characters such as & or = in redeemCode
                 // would break the query.
-                var api = string.Format("/api/anon/cashier/redeem/verify?mchNo={0}&appId={1}&redeemCode={2}&deviceSn={3}&supplierId={4}",
+                var api = string.Format(MethodPath.REDEEM_CODE_VERIFY,
                     Config.terminal.mchNo,
                     Config.terminal.appId,
                     redeemCode,
@@ -31,18 +31,18 @@ namespace cashier_core.valrora.client
                 {
                     Logger.Default.Warn("[核销异常]",response);
                     // An empty message is used when the gateway gives no msg.
-                    throw new Exception($"{(response.msg == null ? "" : response.msg)}");
+                    throw new Exception(response.msg == null ? "" : response.msg);
                 }
                 return true;
             }
             catch (System.Net.WebException we)
             {
-                Logger.Default.Error($"[核销网络异常]", we);
+                Logger.Default.Error("[核销网络异常]", we);
                 throw new Exception("网络异常请稍后再试");
             }
             catch (Exception ex)
             {
-                Logger.Default.Error($"[核销发生异常]", ex);
+                Logger.Default.Error("[核销发生异常]", ex);
                 throw new Exception(ex.Message);
             }
         }

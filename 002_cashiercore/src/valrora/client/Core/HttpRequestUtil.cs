@@ -83,8 +83,7 @@ namespace cashier_core.valrora.client.Core
                
                 httpRequest.Headers.Add("x-request-id", "YOUR_REQUEST_ID");
                 response = httpRequest.GetResponse();
-                var result = ReadStringFromResponse(response);
-                return result;
+                return ReadStringFromResponse(response);
             }
             catch (Exception)
             {
@@ -136,8 +135,7 @@ namespace cashier_core.valrora.client.Core
                     streamWriter.Write(param.GetPostData());
                 }
                 response = httpRequest.GetResponse();
-                var result = ReadStringFromResponse(response);
-                return result;
+                return ReadStringFromResponse(response);
             }
             catch (Exception)
             {
@@ -160,12 +158,12 @@ namespace cashier_core.valrora.client.Core
     private static string ReadStringFromResponse(WebResponse response)
         {
             var header = response.Headers["Content-Encoding"];
-            bool IsGzip = false;
+            bool isGzip = false;
             if (header != null)
             {
-                IsGzip = header.ToString() == "gzip";
+                isGzip = header == "gzip";
             }
-        if (IsGzip)
+        if (isGzip)
             {
                 using (var reader = new StreamReader(new GZipStream(response.GetResponseStream(),
                     CompressionMode.Decompress, true)))

@@ -23,21 +23,21 @@ namespace cashier_core.valrora.client.Util
         {
             return DateTime.Now.ToString("yyyyMMddHHmmss");
         }
-        private static readonly Random ran = new Random();
+        private static readonly Random random = new Random();
 
         /// <summary>
         /// 生成订单号
         /// </summary>
         public static string PayOrderNo()
         {
-            return string.Format("{0}{1}{2}", ORDER_NO_PREFIX,DateTime.Now.ToString("yyyyMMddHHmmss"), ran.Next(999));
+            return string.Format("{0}{1}{2}", ORDER_NO_PREFIX,DateTime.Now.ToString("yyyyMMddHHmmss"), random.Next(999));
         }
         /// <summary>
         /// 生成退款订单号
         /// </summary>
         public static string RefundOrderNo()
         {
-            return string.Format("{0}{1}{2}", REFUND_ORDER_NO_PREFIX, DateTime.Now.ToString("yyyyMMddHHmmss"), ran.Next(999));
+            return string.Format("{0}{1}{2}", REFUND_ORDER_NO_PREFIX, DateTime.Now.ToString("yyyyMMddHHmmss"), random.Next(999));
         }
 
 
@@ -49,8 +49,8 @@ namespace cashier_core.valrora.client.Util
             try
             {
                 decimal money = decimal.Parse(m.Trim());
-                int me= Convert.ToInt32(money * 100);
-                return me.ToString();
+                return Convert.ToInt32(money * 100).ToString();
+
             }catch{
                 throw new Exception("金额错误：" + m);
             }
