@@ -25,16 +25,16 @@ namespace cashier_common.util.win32api
         public const int CAPTUREBLT = 0x40000000;
 
         /// <summary>
-        /// The lParam of the key messages (1989, 0x7C5): i a flag, s the key name.
+        /// The lParam of the key messages (1989, 0x7C5): a flag and the key name.
         /// </summary>
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
         public struct My_lParam
         {
             /// <summary>标志</summary>
-            public int i;
+            public int flag;
             /// <summary>键名</summary>
             [MarshalAs(UnmanagedType.LPStr)]
-            public string s;
+            public string keyName;
         }
 
         /// <summary>

@@ -32,11 +32,11 @@ namespace cashier_common.util.win32api
         public static extern bool SetWindowPos(IntPtr hWnd, IntPtr hWndInsertAfter, int x, int y, int cx, int cy, int uFlags);
 
         /// <summary>The foreground window.</summary>
-        [DllImport("user32.dll", EntryPoint = "GetForegroundWindow")]
-        public static extern IntPtr GetF();
+        [DllImport("user32.dll")]
+        public static extern IntPtr GetForegroundWindow();
 
         /// <summary>Brings a window to the foreground.</summary>
-        [DllImport("user32.dll", EntryPoint = "SetForegroundWindow")]
-        public static extern bool SetF(IntPtr hWnd);
+        [DllImport("user32.dll")]
+        public static extern bool SetForegroundWindow(IntPtr hWnd);
     }
 }

@@ -193,7 +193,7 @@ namespace cashier.Tests.Start
             IntPtr lParam = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(cashier_common.util.win32api.Win32.My_lParam)));
             try
             {
-                Marshal.StructureToPtr(new cashier_common.util.win32api.Win32.My_lParam { i = 1, s = key }, lParam, false);
+                Marshal.StructureToPtr(new cashier_common.util.win32api.Win32.My_lParam { flag = 1, keyName = key }, lParam, false);
                 Ui(() => form.GetType().GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(form, new object[] { Message.Create(form.Handle, 1989, IntPtr.Zero, lParam) }));
             }

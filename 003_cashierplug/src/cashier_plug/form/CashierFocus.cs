@@ -606,9 +606,9 @@ namespace cashier_plug.form
             // put back in front. VisibleChanged runs the timer only while the window is shown.
             posTimer.Tick += (s, ex) =>
             {
-                if (FormObject.payingNoFocusHandle != Win32Api.GetF())
+                if (FormObject.payingNoFocusHandle != Win32Api.GetForegroundWindow())
                 {
-                    Win32Api.SetF(FormObject.payingNoFocusHandle);
+                    Win32Api.SetForegroundWindow(FormObject.payingNoFocusHandle);
                     Activate();
                     Focus();
                 }
@@ -752,8 +752,8 @@ namespace cashier_plug.form
                         lab.Click += (s, ex) =>
                         {
                             Win32.My_lParam lp = new Win32.My_lParam();
-                            lp.i = 1;
-                            lp.s = ((Keys)Enum.Parse(typeof(Keys), lab.Tag.ToString())).ToString();
+                            lp.flag = 1;
+                            lp.keyName = ((Keys)Enum.Parse(typeof(Keys), lab.Tag.ToString())).ToString();
                             Win32.SendMessage(this.Handle, 1989, 0, ref lp);
                         };
                     }
@@ -766,8 +766,8 @@ namespace cashier_plug.form
                         lab.Click += (s, ex) =>
                         {
                             Win32.My_lParam lp = new Win32.My_lParam();
-                            lp.i = 1;
-                            lp.s = ((Keys)Enum.Parse(typeof(Keys), lab.Tag.ToString())).ToString();
+                            lp.flag = 1;
+                            lp.keyName = ((Keys)Enum.Parse(typeof(Keys), lab.Tag.ToString())).ToString();
                             Win32.SendMessage(this.Handle, 1989, 0, ref lp);
                         };
                     }
@@ -792,7 +792,7 @@ namespace cashier_plug.form
                         Win32.My_lParam lp = new Win32.My_lParam();
                         Type t = lp.GetType();
                         lp = (Win32.My_lParam)m.GetLParam(t); // 程序2发送消息中的消息
-                        Keys key = ((Keys)Enum.Parse(typeof(Keys), lp.s.ToString()));
+                        Keys key = ((Keys)Enum.Parse(typeof(Keys), lp.keyName.ToString()));
                         // Back removes the last character, or removes the selected text, from
                         // whichever box has focus.
                         if (key == Keys.Back)

@@ -748,8 +748,8 @@ namespace cashier_plug.form
                             My_lParam myLParam;
 
                             myLParam = new My_lParam();
-                            myLParam.i = 1;
-                            myLParam.s = ((Keys)Enum.Parse(typeof(Keys), pic.Tag.ToString())).ToString();
+                            myLParam.flag = 1;
+                            myLParam.keyName = ((Keys)Enum.Parse(typeof(Keys), pic.Tag.ToString())).ToString();
 
                             // Clicks are routed through the same 1989 message that the host sends,
                             // so on-screen keys and the host keyboard share one handler.
@@ -769,8 +769,8 @@ namespace cashier_plug.form
                             My_lParam myLParam;
 
                             myLParam = new My_lParam();
-                            myLParam.i = 1;
-                            myLParam.s = ((Keys)Enum.Parse(typeof(Keys), pic.Tag.ToString())).ToString();
+                            myLParam.flag = 1;
+                            myLParam.keyName = ((Keys)Enum.Parse(typeof(Keys), pic.Tag.ToString())).ToString();
 
                             Win32.SendMessage(Handle, 1989, 0, ref myLParam);
                         };
@@ -801,7 +801,7 @@ namespace cashier_plug.form
 
                         Type mType = mLParam.GetType();
                         mLParam = (My_lParam)m.GetLParam(mType);
-                        Keys keys = (Keys)Enum.Parse(typeof(Keys), mLParam.s.ToString());
+                        Keys keys = (Keys)Enum.Parse(typeof(Keys), mLParam.keyName.ToString());
                         // Only the whitelisted keys in Checkkeys are acted on. Any other key is
                         // ignored.
                         if (Checkkeys(keys))

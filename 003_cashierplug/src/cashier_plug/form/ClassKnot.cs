@@ -102,11 +102,11 @@ namespace cashier_plug.form
                     Win32.My_lParam lparam = new Win32.My_lParam();
                     Type type = lparam.GetType();
                     // lParam is marshalled into Win32.My_lParam, and the key arrives in its field
-                    // s.
+                    // keyName.
                     lparam = (Win32.My_lParam)m.GetLParam(type);
 
-                    // s must format to a Keys name or numeric value, or Enum.Parse throws here.
-                    Keys key = (Keys)Enum.Parse(typeof(Keys), lparam.s.ToString());
+                    // keyName must format to a Keys name or numeric value, or Enum.Parse throws here.
+                    Keys key = (Keys)Enum.Parse(typeof(Keys), lparam.keyName.ToString());
 
                     switch (key)
                     {

@@ -234,7 +234,7 @@ namespace cashier_plug.form
             this.Height = 430;
             lblPayType.Text = Common.getWayName(payQueryResult.wayCode);
             lblTotalFee.Text = Common.MONEY(payQueryResult.amount);
-            lblEndTime.Text = Common.ConvertDateTimeToInt(long.Parse(payQueryResult.successTime));
+            lblEndTime.Text = Common.UnixTimeToString(long.Parse(payQueryResult.successTime));
             lblTradeState.Text = Common.PayTradeState(this.payQueryResult.state);
 
             panel1.Visible = true;
