@@ -54,7 +54,7 @@ namespace cashier_core.payment
                 {
                     RefundParam refundParam = RequestHelp.refundParam();
                     refundParam.payOrderId = oriReqMsgId;
-                    refundParam.refundAmount = Common.MONEYTOYUAN(refundAmt.Trim());
+                    refundParam.refundAmount = Common.MONEYTOFEN(refundAmt.Trim());
                     // A network failure throws WebException and is reported as a network error
                     // rather than as a gateway rejection.
                     var baseRes = HttpClient.DoPost<BaseResult>(MethodPath.ORDER_REFUND, refundParam);
@@ -177,9 +177,9 @@ namespace cashier_core.payment
             // Reads the static payInfo set by Refund, so calling this without Refund first can
             // throw a null reference.
             refund.wayCode = payInfo.wayCode;
-            refund.createdAt = Common.ConvertDateTimeToInt(long.Parse(queryResult.createdAt));
+            refund.createdAt = Common.UnixTimeToString(long.Parse(queryResult.createdAt));
             refund.wayName = Common.payWayName(refund.wayCode);
-            refund.successTime = Common.ConvertDateTimeToInt(long.Parse(queryResult.successTime));
+            refund.successTime = Common.UnixTimeToString(long.Parse(queryResult.successTime));
             refund.payAmount = Common.MONEY(queryResult.payAmount);
             refund.refundAmount = Common.MONEY(queryResult.refundAmount);
             refund.stateName = Common.GetRefundOrderStatus(queryResult.state);

@@ -11,6 +11,7 @@ using cashier_core.util;
 using cashier_core.util.core;
 using cashier_common.util;
 using cashier_common.util.Print.PModel;
+using cashier_common.client.Model;
 using cashier_common.client.Util;
 
 namespace cashier_core.payment
@@ -237,8 +238,8 @@ namespace cashier_core.payment
             Order order = BeanUtils.Mapper<Order, PayQueryResult>(queryResult);
             order.wayName = Common.payWayName(queryResult.wayCode);
             // long.Parse throws if the gateway omits createdAt or successTime.
-            order.createdAt = Common.ConvertDateTimeToInt(long.Parse(queryResult.createdAt));
-            order.successTime = Common.ConvertDateTimeToInt(long.Parse(queryResult.successTime));
+            order.createdAt = Common.UnixTimeToString(long.Parse(queryResult.createdAt));
+            order.successTime = Common.UnixTimeToString(long.Parse(queryResult.successTime));
             order.amount = Common.MONEY(queryResult.amount);
             order.stateName = Common.GetPayStatus(queryResult.state);
             if (hideForm != null)
@@ -249,7 +250,7 @@ namespace cashier_core.payment
             {
                 if (Config.setting.IsVoice)
                 {
-                    SpeakHelper.Speak(string.Format("成功收款{0}元", order.amount), 1, order.amount);
+                    SpeakHelper.Speak(string.Format("成功收款{0}元", order.amount), (int)VoiceType.Payment, order.amount);
                 }
             });
         }

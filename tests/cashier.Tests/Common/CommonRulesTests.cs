@@ -17,12 +17,12 @@ namespace cashier.Tests.CashierCommon
             Assert.Equal("12.50", Common.MONEY("1250"));
             Assert.Equal("0.01", Common.MONEY("1"));
             Assert.Equal("0.00", Common.MONEY("abc"));
-            Assert.Equal("1250", Common.MONEYTOYUAN("12.5"));
-            Assert.Equal("1", Common.MONEYTOYUAN(" 0.01 "));
-            Assert.Equal("2", Common.MONEYTOYUAN("0.015"));
-            Assert.Equal("0", Common.MONEYTOYUAN(""));
+            Assert.Equal("1250", Common.MONEYTOFEN("12.5"));
+            Assert.Equal("1", Common.MONEYTOFEN(" 0.01 "));
+            Assert.Equal("2", Common.MONEYTOFEN("0.015"));
+            Assert.Equal("0", Common.MONEYTOFEN(""));
             // What a refund sends back must be the amount the ticket showed.
-            Assert.Equal("98765", Common.MONEYTOYUAN(Common.MONEY("98765")));
+            Assert.Equal("98765", Common.MONEYTOFEN(Common.MONEY("98765")));
         }
 
         [Fact]

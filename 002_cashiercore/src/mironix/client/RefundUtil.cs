@@ -40,7 +40,7 @@ namespace cashier_core.mironix.client
                     var param = RequestHelp.refundParam();
                     // A null refundAmt throws inside the task, and the general catch below reports
                     // it.
-                    param.refund_amount = Common.MONEYTOYUAN(refundAmt.Trim());
+                    param.refund_amount = Common.MONEYTOFEN(refundAmt.Trim());
                     param.mironix_order_id = oriReqMsgId;
                     var result = HttpClient.DoPost<RefundResult>(MethodPath.ORDER_REFUND, param);
                     if (!result.isRespSuccess)

@@ -189,7 +189,7 @@ namespace cashier_core.mironix.client
             {
                 if (Config.setting.IsVoice)
                 {
-                    SpeakHelper.Speak(String.Format("成功收款{0}元", Common.MONEY(success.settlement_amount)), 1, Common.MONEY(success.settlement_amount));
+                    SpeakHelper.Speak(String.Format("成功收款{0}元", Common.MONEY(success.settlement_amount)), (int)cashier_common.client.Model.VoiceType.Payment, Common.MONEY(success.settlement_amount));
                 }
             });
         }

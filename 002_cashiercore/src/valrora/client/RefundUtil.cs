@@ -42,7 +42,7 @@ namespace cashier_core.valrora.client
                 {
                     RefundParam refundParam = RequestHelp.refundParam();
                     refundParam.payOrderId = oriReqMsgId;
-                    refundParam.refundAmount = Common.MONEYTOYUAN(refundAmt.Trim());
+                    refundParam.refundAmount = Common.MONEYTOFEN(refundAmt.Trim());
                     BaseResult baseResult = HttpClient.DoPost<BaseResult>(MethodPath.ORDER_REFUND, refundParam);
                     if (!baseResult.isSuccess)
                     {
@@ -155,9 +155,9 @@ namespace cashier_core.valrora.client
         {
             RefundInfo refund = BeanUtils.Mapper<RefundInfo, RefundQueryResult>(queryResult);
             refund.wayCode = payInfo.wayCode;
-            refund.createdAt = Common.ConvertDateTimeToInt(long.Parse(queryResult.createdAt));
+            refund.createdAt = Common.UnixTimeToString(long.Parse(queryResult.createdAt));
             refund.wayName = Common.payWayName(refund.wayCode);
-            refund.successTime = Common.ConvertDateTimeToInt(long.Parse(queryResult.successTime));
+            refund.successTime = Common.UnixTimeToString(long.Parse(queryResult.successTime));
             refund.payAmount = Common.MONEY(queryResult.payAmount);
             refund.refundAmount = Common.MONEY(queryResult.refundAmount);
             refund.stateName = Common.GetRefundOrderStatus(queryResult.state);

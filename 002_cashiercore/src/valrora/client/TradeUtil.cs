@@ -10,6 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
+using cashier_common.client.Model;
 using cashier_common.client.Util;
 
 namespace cashier_core.valrora.client
@@ -206,8 +207,8 @@ namespace cashier_core.valrora.client
             Common.singleMarketList.Clear();
             Order order = BeanUtils.Mapper<Order, PayQueryResult>(queryResult);
             order.wayName = Common.payWayName(queryResult.wayCode);
-            order.createdAt = Common.ConvertDateTimeToInt(long.Parse(queryResult.createdAt));
-            order.successTime = Common.ConvertDateTimeToInt(long.Parse(queryResult.successTime));
+            order.createdAt = Common.UnixTimeToString(long.Parse(queryResult.createdAt));
+            order.successTime = Common.UnixTimeToString(long.Parse(queryResult.successTime));
             order.amount = Common.MONEY(queryResult.amount);
             order.stateName = Common.GetPayStatus(queryResult.state);
             if (hideForm != null)
@@ -219,7 +220,7 @@ namespace cashier_core.valrora.client
             {
                 if (Config.setting.IsVoice)
                 {
-                    SpeakHelper.Speak(string.Format("成功收款{0}元", order.amount), 1, order.amount);
+                    SpeakHelper.Speak(string.Format("成功收款{0}元", order.amount), (int)VoiceType.Payment, order.amount);
                 }
             });
         }
