@@ -125,7 +125,7 @@ namespace cashier_common.util
         /// <summary>其他收款打印份数</summary>
         public int receiveOtherPrintNum { get; set; } = 1;
         /// <summary>金额同步方式（Config.SyncMoneyType）</summary>
-        public int MoneySyncType { get; set; } = 0;
+        public int MoneySyncType { get; set; } = (int)Config.SyncMoneyType.None;
         /// <summary>窗口取数配置（JSON）</summary>
         public string winConfigStr { get; set; } = "";
         /// <summary>窗口取数：1 固定位置，2 跟随窗口</summary>
