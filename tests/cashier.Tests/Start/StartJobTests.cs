@@ -49,7 +49,7 @@ namespace cashier.Tests.Start
         /// </summary>
         private static CashierFocus PayAtWindow(decimal amount, string code, string payCode = null)
         {
-            Ui(() => FormObject.led.ClearMoneyThread(amount));
+            Ui(() => FormObject.led.ShowMoney(amount));
             if (payCode == null) FormObject.ShowPaying(); else FormObject.ShowPaying(payCode);
             var form = Ui(() => FormObject.payingFocus);
             Ui(() =>
@@ -106,7 +106,7 @@ namespace cashier.Tests.Start
             Assert.True(WaitFor(() => Log().Contains("[自动入账]未设置按键:MemberRecharge")));
 
             // A top-up closed before paying leaves the next payment an ordinary one.
-            Ui(() => FormObject.led.ClearMoneyThread(0m));
+            Ui(() => FormObject.led.ShowMoney(0m));
             FormObject.ShowPaying("MemberRecharge");
             Ui(() => FormObject.payingFocus.Hide());
             int replays = Regex.Matches(Log(), "自动入账").Count, topUps = Regex.Matches(Log(), "MemberRecharge").Count;
@@ -118,7 +118,7 @@ namespace cashier.Tests.Start
             IntPtr handle = FormObject.payingNoFocusHandle;
             var noFocus = Ui(() =>
             {
-                FormObject.led.ClearMoneyThread(0m);
+                FormObject.led.ShowMoney(0m);
                 var f = new CashierNoFocus();
                 f.Show();
                 f.DoPay("MemberRecharge");
@@ -130,7 +130,7 @@ namespace cashier.Tests.Start
                 replays = Regex.Matches(Log(), "自动入账").Count;
                 Ui(() =>
                 {
-                    FormObject.led.ClearMoneyThread(5.00m);
+                    FormObject.led.ShowMoney(5.00m);
                     noFocus.Show();
                     noFocus.DoPay(WeChat);
                     Field<SkinButton>(noFocus, "btnSubmit").PerformClick();
@@ -152,7 +152,7 @@ namespace cashier.Tests.Start
         [Fact]
         public void KeypadTypesTheAmountAndBackspaceTakesOutTheSelection()
         {
-            Ui(() => FormObject.led.ClearMoneyThread(0m));
+            Ui(() => FormObject.led.ShowMoney(0m));
             FormObject.ShowPaying();
             KeypadOn(Ui(() => FormObject.payingFocus));
             // The window the program opens instead when PayIsFocus is off takes the keys the same way.

@@ -72,7 +72,7 @@ namespace cashier.Tests.Sync
                 // A protocol prefix with no number reads as nothing, and the display goes to 0.00.
                 pty.Send("total:\r\n");
                 Assert.Equal("0.00", led.WaitForAmount("0.00"));
-                // Plain text is not a display protocol: pat2 does not match and the amount stays.
+                // Plain text is not a display protocol: displayPattern does not match and the amount stays.
                 pty.Send("PRICE 5.00\r\n");
                 Thread.Sleep(500);
                 Assert.Equal("0.00", led.Amount);

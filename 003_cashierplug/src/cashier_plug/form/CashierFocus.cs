@@ -381,13 +381,13 @@ namespace cashier_plug.form
         /// <summary>
         /// 扫码的时候不需要设置金额
         /// </summary>
-        public void DoPay_(string payCode)
+        public void DoPayKeepAmount(string payCode)
         {
             try
             {
                 if (InvokeRequired)
                 {
-                    Invoke(new Action<string>(DoPay_), new object[] { payCode });
+                    Invoke(new Action<string>(DoPayKeepAmount), new object[] { payCode });
                     return;
                 }
                 if (FormObject.getPaying() == 1)
@@ -581,14 +581,14 @@ namespace cashier_plug.form
                     FormObject.main.AutoPay(order.amount, payCode);
                 });
             }
-            FormObject.led.ClearMoneyThread(decimal.Zero);
+            FormObject.led.ShowMoney(decimal.Zero);
 
             isMemberRecharge = false;//会员标识
             this.Hide();
 
         }
 
-        private void CashierNoFocus_Load(object sender, EventArgs e)
+        private void CashierFocus_Load(object sender, EventArgs e)
         {
             // Publishing the handle lets other code send 1988 to hide this window and 1989 to type
             // a keypad key.
@@ -625,10 +625,10 @@ namespace cashier_plug.form
         {
             // Examples: "1234567" is refused with a message. "123456.5" passes. "1.234" and ".5"
             // are refused without a message. Only the six-digit rules show a message.
-            string[] str1 = str.Split(new char[] { '.' });
+            string[] parts = str.Split(new char[] { '.' });
 
             //只能有一个小数点
-            if (str1.Length > 2)
+            if (parts.Length > 2)
             {
                 return false;
             }
@@ -640,20 +640,20 @@ namespace cashier_plug.form
             }
 
             //当没有小数点时，只能有 6 位数字
-            if (str1.Length == 1 && str1[0].Length > 6)
+            if (parts.Length == 1 && parts[0].Length > 6)
             {
                 ShowMsg("小数位前只能有6位数字", 1);
                 return false;
             }
 
             //当有小数点时，小数点前最多有 6 位数字
-            if (str1.Length == 2 && str1[0].Length > 6)
+            if (parts.Length == 2 && parts[0].Length > 6)
             {
                 ShowMsg("小数位前只能有6位数字", 1);
                 return false;
             }
 
-            if (str1.Length == 2 && str1[1].Length > 2)
+            if (parts.Length == 2 && parts[1].Length > 2)
             {
                 return false;
             }
@@ -760,14 +760,14 @@ namespace cashier_plug.form
                 }
                 if (ctrl is SkinPictureBox)
                 {
-                    SkinPictureBox lab = ctrl as SkinPictureBox;
-                    if (lab.Tag != null)
+                    SkinPictureBox pic = ctrl as SkinPictureBox;
+                    if (pic.Tag != null)
                     {
-                        lab.Click += (s, ex) =>
+                        pic.Click += (s, ex) =>
                         {
                             Win32.My_lParam lp = new Win32.My_lParam();
                             lp.flag = 1;
-                            lp.keyName = ((Keys)Enum.Parse(typeof(Keys), lab.Tag.ToString())).ToString();
+                            lp.keyName = ((Keys)Enum.Parse(typeof(Keys), pic.Tag.ToString())).ToString();
                             Win32.SendMessage(this.Handle, 1989, 0, ref lp);
                         };
                     }
@@ -789,9 +789,7 @@ namespace cashier_plug.form
                     // While a payment is in progress, keypad keys are dropped.
                     if (FormObject.getPaying() != 1)
                     {
-                        Win32.My_lParam lp = new Win32.My_lParam();
-                        Type t = lp.GetType();
-                        lp = (Win32.My_lParam)m.GetLParam(t); // 程序2发送消息中的消息
+                        Win32.My_lParam lp = (Win32.My_lParam)m.GetLParam(typeof(Win32.My_lParam)); // 程序2发送消息中的消息
                         Keys key = ((Keys)Enum.Parse(typeof(Keys), lp.keyName.ToString()));
                         // Back removes the last character, or removes the selected text, from
                         // whichever box has focus.
@@ -803,7 +801,7 @@ namespace cashier_plug.form
                                 //无选中时
                                 if (txtMoney.SkinTxt.SelectedText == "")
                                 {
-                                    string textstr = txtMoney.Text.ToString();
+                                    string textstr = txtMoney.Text;
                                     if (textstr.Length > 0)
                                     {
                                         txtMoney.Text = textstr.Substring(0, textstr.Length - 1);
@@ -821,7 +819,7 @@ namespace cashier_plug.form
                                 //无选中时
                                 if (txtCode.SkinTxt.SelectedText == "")
                                 {
-                                    string textstr = txtCode.SkinTxt.Text.ToString();
+                                    string textstr = txtCode.SkinTxt.Text;
                                     if (textstr.Length > 0)
                                     {
                                         txtCode.Text = textstr.Substring(0, textstr.Length - 1);
@@ -835,20 +833,20 @@ namespace cashier_plug.form
                             }
                             break;
                         }
-                        string num = Main.KeyCodeToStr(key);
+                        string keyText = Main.KeyCodeToStr(key);
                         //扫码枪
                         if (txtCode.SkinTxt.Focused)
                         {
-                            if (num != ".")
+                            if (keyText != ".")
                             {
-                                txtCode.SkinTxt.Text = txtCode.SkinTxt.Text + num;
+                                txtCode.SkinTxt.Text = txtCode.SkinTxt.Text + keyText;
                                 txtCode.SkinTxt.SelectionStart = txtCode.SkinTxt.Text.Length;
                             }
                             break;
                         }
 
                         //金额
-                        string moenyinit = txtMoney.Text + num;
+                        string moenyinit = txtMoney.Text + keyText;
 
                         decimal moenyDec = 0;
                         //只能正数
@@ -869,7 +867,7 @@ namespace cashier_plug.form
                             }
                         }
                         // A second dot, or a dot into an empty amount, is refused.
-                        if (num == ".")
+                        if (keyText == ".")
                         {
                             if (txtMoney.Text.Trim().IndexOf('.') > -1 || moenyinit.StartsWith("."))
                             {
@@ -920,7 +918,7 @@ namespace cashier_plug.form
             }
             return false;
         }
-        private void CashierNoFocus_VisibleChanged(object sender, EventArgs e)
+        private void CashierFocus_VisibleChanged(object sender, EventArgs e)
         {
             try
             {
@@ -1450,9 +1448,9 @@ namespace cashier_plug.form
             ShowBorder = false;
             Special = false;
             StartPosition = FormStartPosition.CenterScreen;
-            Load += CashierNoFocus_Load;
+            Load += CashierFocus_Load;
             LocationChanged += CashierFocus_LocationChanged;
-            VisibleChanged += CashierNoFocus_VisibleChanged;
+            VisibleChanged += CashierFocus_VisibleChanged;
             Controls.SetChildIndex(pic_close, 0);
             Controls.SetChildIndex(pic_min, 0);
             Controls.SetChildIndex(txtMoney, 0);

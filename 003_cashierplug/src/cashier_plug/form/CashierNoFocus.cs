@@ -380,13 +380,13 @@ namespace cashier_plug.form
         /// 从第三方软件扫码动作,快速支付，不检查输入的付款码
         /// </summary>
         /// <param name="payCode"></param>
-        public void DoPay_(string payCode)
+        public void DoPayKeepAmount(string payCode)
         {
             try
             {
                 if (this.InvokeRequired)
                 {
-                    this.Invoke(new Action<string>(DoPay_), payCode);
+                    this.Invoke(new Action<string>(DoPayKeepAmount), payCode);
                     return;
                 }
                 //如果当前支付中，不允许操作
@@ -573,7 +573,7 @@ namespace cashier_plug.form
             }
             //清除LED
 
-            util.FormObject.led.ClearMoneyThread(0);
+            util.FormObject.led.ShowMoney(0);
             // The recharge marker is cleared so that the next ordinary payment is not reported as
             // a recharge.
             isMemberRecharge = false;
@@ -658,8 +658,8 @@ namespace cashier_plug.form
         /// <param name="e"></param>
         private void txtMoneyKeyPress(object sender, KeyPressEventArgs e)
         {
-            string sourceValue = txtMoney.Text.Trim().ToString();
-            string currentText = txtMoney.Text.Trim().ToString() + e.KeyChar;
+            string sourceValue = txtMoney.Text.Trim();
+            string currentText = txtMoney.Text.Trim() + e.KeyChar;
             // This branch handles printable characters that are not digits. Control characters (31
             // and below) skip it, so backspace and editing keys work.
             if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar > 31)
@@ -739,17 +739,17 @@ namespace cashier_plug.form
             {
                 if (control is CCWin.SkinControl.SkinLabel)
                 {
-                    CCWin.SkinControl.SkinLabel pic = control as CCWin.SkinControl.SkinLabel;
-                    if (pic.Tag != null)
+                    CCWin.SkinControl.SkinLabel lab = control as CCWin.SkinControl.SkinLabel;
+                    if (lab.Tag != null)
                     {
 
-                        pic.Click += (s, ex) =>
+                        lab.Click += (s, ex) =>
                         {
                             My_lParam myLParam;
 
                             myLParam = new My_lParam();
                             myLParam.flag = 1;
-                            myLParam.keyName = ((Keys)Enum.Parse(typeof(Keys), pic.Tag.ToString())).ToString();
+                            myLParam.keyName = ((Keys)Enum.Parse(typeof(Keys), lab.Tag.ToString())).ToString();
 
                             // Clicks are routed through the same 1989 message that the host sends,
                             // so on-screen keys and the host keyboard share one handler.
@@ -797,10 +797,7 @@ namespace cashier_plug.form
                     //用于捕捉键盘控制页面效果
                     if (util.FormObject.getPaying() != 1)
                     {
-                        My_lParam mLParam = new My_lParam();
-
-                        Type mType = mLParam.GetType();
-                        mLParam = (My_lParam)m.GetLParam(mType);
+                        My_lParam mLParam = (My_lParam)m.GetLParam(typeof(My_lParam));
                         Keys keys = (Keys)Enum.Parse(typeof(Keys), mLParam.keyName.ToString());
                         // Only the whitelisted keys in Checkkeys are acted on. Any other key is
                         // ignored.
@@ -843,7 +840,7 @@ namespace cashier_plug.form
                                     {
                                         if (txtMoney.SkinTxt.SelectedText == "")
                                         {
-                                            string currMoneystr = txtMoney.Text.ToString();
+                                            string currMoneystr = txtMoney.Text;
                                             if (currMoneystr.Length > 0)
                                             {
                                                 txtMoney.Text = currMoneystr.Substring(0, currMoneystr.Length - 1);
@@ -859,10 +856,10 @@ namespace cashier_plug.form
                                     {
                                         if (txtCode.SkinTxt.SelectedText == "")
                                         {
-                                            string currMoneystr = txtCode.SkinTxt.Text.ToString();
-                                            if (currMoneystr.Length > 0)
+                                            string codeText = txtCode.SkinTxt.Text;
+                                            if (codeText.Length > 0)
                                             {
-                                                txtCode.Text = currMoneystr.Substring(0, currMoneystr.Length - 1);
+                                                txtCode.Text = codeText.Substring(0, codeText.Length - 1);
                                                 txtCode.SkinTxt.SelectionStart = txtCode.Text.Length;
                                             }
                                         }

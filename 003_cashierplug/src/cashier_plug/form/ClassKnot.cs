@@ -99,11 +99,9 @@ namespace cashier_plug.form
                     break;
                 case 0x7C5:
                     #region 人机交互
-                    Win32.My_lParam lparam = new Win32.My_lParam();
-                    Type type = lparam.GetType();
                     // lParam is marshalled into Win32.My_lParam, and the key arrives in its field
                     // keyName.
-                    lparam = (Win32.My_lParam)m.GetLParam(type);
+                    Win32.My_lParam lparam = (Win32.My_lParam)m.GetLParam(typeof(Win32.My_lParam));
 
                     // keyName must format to a Keys name or numeric value, or Enum.Parse throws here.
                     Keys key = (Keys)Enum.Parse(typeof(Keys), lparam.keyName.ToString());
@@ -248,22 +246,22 @@ namespace cashier_plug.form
                 eTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
                 #region 起始时间超过7天则默认取当天
-                DateTime tmpUploadTaskDateTime = Convert.ToDateTime(bTime);    //获取开始时间                
-                TimeSpan beginTimeSpan = new TimeSpan(tmpUploadTaskDateTime.Ticks);
-                DateTime tmpLastScanTime = Convert.ToDateTime(eTime);    //获取结束时间                            
-                TimeSpan lastScanTimeSpan = new TimeSpan(tmpLastScanTime.Ticks);
+                DateTime beginDateTime = Convert.ToDateTime(bTime);    //获取开始时间                
+                TimeSpan beginTimeSpan = new TimeSpan(beginDateTime.Ticks);
+                DateTime endDateTime = Convert.ToDateTime(eTime);    //获取结束时间                            
+                TimeSpan endTimeSpan = new TimeSpan(endDateTime.Ticks);
                 // Duration makes the gap absolute, so a start time in the future counts the same
                 // as one in the past. Days > 7 needs at least 8 full days: a gap of 7 days 23
                 // hours keeps the saved start, while a gap of 8 days falls back to today's
                 // midnight.
-                TimeSpan ts = lastScanTimeSpan.Subtract(beginTimeSpan).Duration();//获取两个时间相差的天数  
-                if (ts.Days > 7)
+                TimeSpan gap = endTimeSpan.Subtract(beginTimeSpan).Duration();//获取两个时间相差的天数  
+                if (gap.Days > 7)
                 {
                     bTime = DateTime.Now.Date.ToString("yyyy-MM-dd") + " 00:00:00";
                 }
                 #endregion
 
-                string postStr = string.Format("?"
+                string query = string.Format("?"
                     + "mchNo={0}" +
                     "&appId={1}" +
                     "&storeId={2}" +
@@ -277,7 +275,7 @@ namespace cashier_plug.form
                 #endregion
 
                 #region 请求聚合
-                OrderCountInfoResult result = MerchantApiUtil.queryOrderCount(postStr);
+                OrderCountInfoResult result = MerchantApiUtil.queryOrderCount(query);
                 // On a null result the labels stay blank, so handover and printing stay blocked
                 // until a later query succeeds.
                 if (null == result)

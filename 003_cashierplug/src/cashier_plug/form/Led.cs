@@ -34,15 +34,15 @@ namespace cashier_plug.form
         public bool isSaveXY;
 
         public bool syncAmount = true;
-        private int time = 500;
-        private string pat1 = "(?<total>[0-9,]+[.][0-9]{2})";
+        private int longPressMs = 500;
+        private string amountPattern = "(?<total>[0-9,]+[.][0-9]{2})";
         /// <summary>
         /// Every alternative captures into the same group name "total", so whichever one matched
         /// supplies the value. [\d.]* may match nothing, and an empty or malformed capture fails
         /// TryParse and shows 0.00.
         /// </summary>
-        private string pat2 = "\x1bQA(?<total>[\\d.]*)|total:(?<total>[\\d.]*)|\x18total:(?<total>[\\d.]*)|\x0ctotal:(?<total>[\\d.]*)|\x1bQB(?<total>[\\d.]*)|\x04\x02(?<total>[\\d.]*)|TOT(?<total>[\\d.]*)|\x15\x02(?<total>[\\d.]*)|\x1bQ(?<total>[\\d.]*)";
-        private DateTime dateTime;
+        private string displayPattern = "\x1bQA(?<total>[\\d.]*)|total:(?<total>[\\d.]*)|\x18total:(?<total>[\\d.]*)|\x0ctotal:(?<total>[\\d.]*)|\x1bQB(?<total>[\\d.]*)|\x04\x02(?<total>[\\d.]*)|TOT(?<total>[\\d.]*)|\x15\x02(?<total>[\\d.]*)|\x1bQ(?<total>[\\d.]*)";
+        private DateTime mouseDownTime;
         #region
         public static ContextMenuStrip contextMenu;//程序的右键菜单
         private static Timer winTimer;
@@ -69,9 +69,9 @@ namespace cashier_plug.form
                 // JT, capture) go straight to the display.
                 ProcessMonitor.portMonitorHandler += SyncMoneyFunction;
                 VirtualAerialPort.virtualHandler += SyncMoneyFunction;
-                OCRHelp.pictureDisHandler += SyncMoneyFunction2;
-                WindowDis.windowDisHandler += SyncMoneyFunction2;
-                JTAmount.jtDisHandler += SyncMoneyFunction2;
+                OCRHelp.pictureDisHandler += SyncMoneyValue;
+                WindowDis.windowDisHandler += SyncMoneyValue;
+                JTAmount.jtDisHandler += SyncMoneyValue;
                 CaptureService.captureHelper.OnCaptured += WindowDis_OnCaptured;
                 timerActive.Start();
                 //加载窗口定位结算状态监控线程
@@ -87,7 +87,7 @@ namespace cashier_plug.form
         {
             try
             {
-                this.ClearMoneyThread(e.CapturedValue);
+                this.ShowMoney(e.CapturedValue);
             }
             catch (Exception ex)
             {
@@ -174,8 +174,8 @@ namespace cashier_plug.form
         private void SetTopMost(IntPtr handle)
         {
             //屏蔽鼠标点击激活事件
-            int extendedstyle = (int)(PInvoke.SWP_NOSIZE | PInvoke.SWP_NOMOVE | PInvoke.SWP_NOACTIVATE);
-            Win32Api.SetWindowPos(handle, new IntPtr(-1), 0, 0, 0, 0, extendedstyle);
+            int swpFlags = (int)(PInvoke.SWP_NOSIZE | PInvoke.SWP_NOMOVE | PInvoke.SWP_NOACTIVATE);
+            Win32Api.SetWindowPos(handle, new IntPtr(-1), 0, 0, 0, 0, swpFlags);
         }
 
         public void ClearMoney()
@@ -199,7 +199,7 @@ namespace cashier_plug.form
             }
         }
 
-        public void ClearMoneyThread(decimal money)
+        public void ShowMoney(decimal money)
         {
             try
             {
@@ -207,7 +207,7 @@ namespace cashier_plug.form
                 {
                     // Marshalled synchronously, so a slow UI thread holds up the thread that
                     // delivered the amount.
-                    Invoke(new Action<decimal>(ClearMoneyThread), money);
+                    Invoke(new Action<decimal>(ShowMoney), money);
                 }
                 else
                 {
@@ -225,7 +225,7 @@ namespace cashier_plug.form
             }
             catch (Exception ex)
             {
-                cashier_common.util.Logger.Default.Error("FrmLED-ClearMoneyThread", ex.Message);
+                cashier_common.util.Logger.Default.Error("FrmLED-ShowMoney", ex.Message);
             }
         }
 
@@ -243,14 +243,14 @@ namespace cashier_plug.form
 
         private void Led_MouseDown(object sender, MouseEventArgs e)
         {
-            dateTime = DateTime.Now;
+            mouseDownTime = DateTime.Now;
         }
 
         private void Led_MouseUp(object sender, MouseEventArgs e)
         {
-            var ts = DateTime.Now.Subtract(dateTime).TotalMilliseconds;
-            // time is 500 ms, so only a press held longer than that counts.
-            if (ts > time)
+            var heldMs = DateTime.Now.Subtract(mouseDownTime).TotalMilliseconds;
+            // longPressMs is 500 ms, so only a press held longer than that counts.
+            if (heldMs > longPressMs)
             {
                 activeTimer?.Start();
             }
@@ -299,11 +299,11 @@ namespace cashier_plug.form
             }
         }
 
-        public void SyncMoneyFunction2(decimal money)
+        public void SyncMoneyValue(decimal money)
         {
             try
             {
-                this.ClearMoneyThread(money);
+                this.ShowMoney(money);
             }
             catch (Exception ex)
             {
@@ -408,7 +408,7 @@ namespace cashier_plug.form
                     // Commas are stripped before matching, so "1,234.50" is read as 1234.50. When
                     // a chunk holds several amounts, the last match wins. For example, "12.00 ...
                     // 34.50" shows 34.50.
-                    var results = Regex.Matches(data.Replace(",", ""), pat2);
+                    var results = Regex.Matches(data.Replace(",", ""), displayPattern);
                     if (results.Count > 0)
                     {
                         var str = results[results.Count - 1].Groups["total"].Value;
@@ -417,18 +417,18 @@ namespace cashier_plug.form
                         // amount.
                         Decimal.TryParse(str, out total);
                         Logger.Default.Info("解析客显数据0:{0}", total);
-                        ClearMoneyThread(total);
+                        ShowMoney(total);
                     }
                 }
                 else
                 {
-                    var results = Regex.Matches(data.Replace(",", ""), pat1);
+                    var results = Regex.Matches(data.Replace(",", ""), amountPattern);
                     if (results.Count > 0)
                     {
                         var str = results[results.Count - 1].Groups["total"].Value;
                         Decimal.TryParse(str, out total);
                         Logger.Default.Info("解析客显数据1:{0}", total);
-                        this.ClearMoneyThread(total);
+                        this.ShowMoney(total);
                     }
                 }
             }
@@ -479,14 +479,14 @@ namespace cashier_plug.form
                 tsmi_config.ImageScaling = ToolStripItemImageScaling.None;
                 contextMenu.Items.Add(tsmi_config);
 
-                ToolStripMenuItem tsmi_cardplayquery = new ToolStripMenuItem();
-                tsmi_cardplayquery.Text = "对账";
-                tsmi_cardplayquery.TextAlign = ContentAlignment.MiddleCenter;
-                tsmi_cardplayquery.Click += new EventHandler(M_OrderQuery);
-                tsmi_cardplayquery.Image = Properties.Resources.对账查款;
-                tsmi_cardplayquery.ImageAlign = ContentAlignment.MiddleLeft;
-                tsmi_cardplayquery.ImageScaling = ToolStripItemImageScaling.None;
-                contextMenu.Items.Add(tsmi_cardplayquery);
+                ToolStripMenuItem tsmi_OrderQuery = new ToolStripMenuItem();
+                tsmi_OrderQuery.Text = "对账";
+                tsmi_OrderQuery.TextAlign = ContentAlignment.MiddleCenter;
+                tsmi_OrderQuery.Click += new EventHandler(M_OrderQuery);
+                tsmi_OrderQuery.Image = Properties.Resources.对账查款;
+                tsmi_OrderQuery.ImageAlign = ContentAlignment.MiddleLeft;
+                tsmi_OrderQuery.ImageScaling = ToolStripItemImageScaling.None;
+                contextMenu.Items.Add(tsmi_OrderQuery);
 
                 ToolStripMenuItem tsmi_Handover = new ToolStripMenuItem();
                 tsmi_Handover.Text = "班结";
@@ -506,14 +506,14 @@ namespace cashier_plug.form
                 tsmi_Refund.ImageScaling = ToolStripItemImageScaling.SizeToFit;
                 contextMenu.Items.Add(tsmi_Refund);
 
-                ToolStripMenuItem tsmi_Return = new ToolStripMenuItem();
-                tsmi_Return.Text = "重启";
-                tsmi_Return.TextAlign = ContentAlignment.MiddleCenter;
-                tsmi_Return.Click += new EventHandler(RestartSelect);
-                tsmi_Return.Image = Properties.Resources.restart;
-                tsmi_Return.ImageAlign = ContentAlignment.MiddleLeft;
-                tsmi_Return.ImageScaling = ToolStripItemImageScaling.None;
-                contextMenu.Items.Add(tsmi_Return);
+                ToolStripMenuItem tsmi_Restart = new ToolStripMenuItem();
+                tsmi_Restart.Text = "重启";
+                tsmi_Restart.TextAlign = ContentAlignment.MiddleCenter;
+                tsmi_Restart.Click += new EventHandler(RestartSelect);
+                tsmi_Restart.Image = Properties.Resources.restart;
+                tsmi_Restart.ImageAlign = ContentAlignment.MiddleLeft;
+                tsmi_Restart.ImageScaling = ToolStripItemImageScaling.None;
+                contextMenu.Items.Add(tsmi_Restart);
 
                 ToolStripMenuItem tsmi_exit = new ToolStripMenuItem();
                 tsmi_exit.Text = "退出";
@@ -604,7 +604,7 @@ namespace cashier_plug.form
         /// <summary>
         /// 启动截图工具
         /// </summary>
-        public void pictureBoxWin()
+        public void StartCutTool()
         {
             //获取当前屏幕宽高
             int[] screenSize = { Screen.PrimaryScreen.Bounds.Width, Screen.PrimaryScreen.Bounds.Height };
@@ -651,7 +651,7 @@ namespace cashier_plug.form
                 {
                     IntPtr hOld = Win32.SelectObject(hdcDest, hBitmap);
                     // CAPTUREBLT includes layered windows in the copy.
-                    bool b = Win32.BitBlt(hdcDest, 0, 0, nWidth, nHeight, hdcSrc, 0, 0, Win32.SRCCOPY | Win32.CAPTUREBLT);
+                    Win32.BitBlt(hdcDest, 0, 0, nWidth, nHeight, hdcSrc, 0, 0, Win32.SRCCOPY | Win32.CAPTUREBLT);
                     // The old object is selected back before the DC is deleted, and the bitmap is
                     // copied into a managed Bitmap before its GDI handle is freed.
                     Win32.SelectObject(hdcDest, hOld);
@@ -704,8 +704,7 @@ namespace cashier_plug.form
         /// </summary>
         private void doCheckSettlementWindow()
         { 
-           var result= cashier_plug.util.sync.WindowsDisCheckSettlement.CheckWin();
-            syncAmount = result; 
+            syncAmount = cashier_plug.util.sync.WindowsDisCheckSettlement.CheckWin();
         }
 
         /// <summary>

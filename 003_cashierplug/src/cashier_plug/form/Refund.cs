@@ -168,7 +168,7 @@ namespace cashier_plug.form
         /// </summary>
         private void QueryOrder(string ordersn)
         {
-            Task task = Task.Factory.StartNew(() =>
+            Task.Factory.StartNew(() =>
             {
                 try
                 {
@@ -195,11 +195,11 @@ namespace cashier_plug.form
                         }
                         else if (payQueryResult.state.Equals(((int)PayQueryEnum.FAIL).ToString()))
                         {
-                            ShowMsg(string.Format("订单查询失败,订单支付失败"), 5);
+                            ShowMsg("订单查询失败,订单支付失败", 5);
                         }
                         else if (payQueryResult.state.Equals(((int)PayQueryEnum.PAYING).ToString()))
                         {
-                            ShowMsg(string.Format("订单查询失败,订单支付中"), 5);
+                            ShowMsg("订单查询失败,订单支付中", 5);
                         }
                         else
                         {
@@ -331,12 +331,12 @@ namespace cashier_plug.form
             {
                 FormObject.main.ShowRefundSuccess(refund);
             }
-            Task t1 = Task.Factory.StartNew(() =>
+            Task.Factory.StartNew(() =>
             {
                 if (Config.setting.IsPrintRefundTicket)
                 {
-                    util.PrintModel.PrintTicketEntity PrintTicketEntity = new util.PrintModel.PrintTicketEntity() { TicketType = 1, refund = refund, IsMake = false };
-                    util.PrintModel.QueueThread.Instance().EnqueueTask(PrintTicketEntity);
+                    util.PrintModel.PrintTicketEntity ticket = new util.PrintModel.PrintTicketEntity() { TicketType = 1, refund = refund, IsMake = false };
+                    util.PrintModel.QueueThread.Instance().EnqueueTask(ticket);
                 }
             });
             this.Hide();
@@ -390,20 +390,20 @@ namespace cashier_plug.form
         /// </summary>
         public bool IsRight(string str)
         {
-            string[] m = str.Split(new char[] { '.' });
-            if (m.Length > 2) { return false; }
+            string[] parts = str.Split(new char[] { '.' });
+            if (parts.Length > 2) { return false; }
             if (str.StartsWith(".")) { return false; }
-            if (m.Length == 1 && m[0].Length > maxLength)
+            if (parts.Length == 1 && parts[0].Length > maxLength)
             {
                 ShowMsg("小数位前只能有6位数字", 2);
                 return false;
             }
-            if (m.Length == 2 && m[0].Length > maxLength)
+            if (parts.Length == 2 && parts[0].Length > maxLength)
             {
                 ShowMsg("小数位前只能有6位数字", 2);
                 return false;
             }
-            if (m.Length == 2 && m[1].Length > 2) { return false; }
+            if (parts.Length == 2 && parts[1].Length > 2) { return false; }
             return true;
         }
         #endregion
@@ -459,8 +459,7 @@ namespace cashier_plug.form
             else
             {
 
-                bool result = IsRight(newStr);
-                if (result)
+                if (IsRight(newStr))
                 {
                     e.Handled = false;
                     return;
@@ -475,7 +474,7 @@ namespace cashier_plug.form
 
         private void txtOrderSNKeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == '\r' && e.KeyChar == '\r')
+            if (e.KeyChar == '\r')
             {
                 // Enter is ignored while a refund is in progress.
                 if (this.Refunding)

@@ -253,11 +253,11 @@ namespace cashier_plug.form
                 // A picker and its step box are paired by name: "pic" becomes "txt", so pic_ali_3
                 // fills txt_ali_3. Every "pic" in the name is replaced, so the rest of the name
                 // must not contain it.
-                string CName = ((PictureBox)sender).Name.Replace("pic", "txt");
+                string txtName = ((PictureBox)sender).Name.Replace("pic", "txt");
                 // Find searches the picker's parent recursively, so the matching text box must sit
                 // under the same parent. It must exist, because indexing an empty result at [0]
                 // throws IndexOutOfRangeException.
-                TextBox textBox = (TextBox)((PictureBox)sender).Parent.Controls.Find(CName, true)[0];
+                TextBox textBox = (TextBox)((PictureBox)sender).Parent.Controls.Find(txtName, true)[0];
                 // Stored as "X,Y" with no spaces, so a point at 640, 480 becomes "640,480".
                 // AutoAccountSet saves this as the text half of the step.
                 if (textBox != null) textBox.Text = point.X.ToString() + "," + point.Y.ToString();
@@ -281,7 +281,7 @@ namespace cashier_plug.form
             string[] keys = { "A", "B", "C", "D", "E", "F", "G", "H", "I", "J", "K", "L", "M", "N", "O", "P", "Q", "R", "S", "T", "U", "V", "W", "X", "Y", "Z", "F1", "F2", "F3", "F4", "F5", "F6", "F7", "F8", "F9", "F10", "F11", "F12" };
             for (int k = 0; k < keys.Length; k++)
             {
-                ddls.Add(keys[k].ToString(), keys[k].ToString());
+                ddls.Add(keys[k], keys[k]);
             }
             // Digits are stored as numpad key names, such as "NumPad5", while the list shows "5".
             ddls.Add(Keys.NumPad0.ToString(), "0");

@@ -212,9 +212,9 @@ namespace cashier_plug.form
 				httpWebRequest.Headers.Add("Accept-Encoding", "gzip");
 				httpWebRequest.UserAgent = cashier_core.util.core.NetUtilConstants.UserAgent;
 				webResponse = httpWebRequest.GetResponse();
-				string something = Setting.ReadStringFromResponse(webResponse);
-				Console.WriteLine(something);
-				if (!GeneralUtil.IsNullOrEmpty(something))
+				string body = Setting.ReadStringFromResponse(webResponse);
+				Console.WriteLine(body);
+				if (!GeneralUtil.IsNullOrEmpty(body))
 				{
 					FormUtil.msg("成功连接到代理服务！", MessageType.success, this, null);
 				}
@@ -248,14 +248,14 @@ namespace cashier_plug.form
 		/// </summary>
 		private static string ReadStringFromResponse(WebResponse response)
 		{
-			string text = response.Headers["Content-Encoding"];
-			bool flag = false;
-			if (text != null)
+			string contentEncoding = response.Headers["Content-Encoding"];
+			bool isGzip = false;
+			if (contentEncoding != null)
 			{
-				flag = (text.ToString() == "gzip");
+				isGzip = contentEncoding == "gzip";
 			}
 			string result;
-			if (flag)
+			if (isGzip)
 			{
 				// leaveOpen is true, so disposing the reader leaves the response stream open; the
 				// caller closes it through webResponse.Close().
@@ -276,11 +276,10 @@ namespace cashier_plug.form
 
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 		{
-			// 256 is WM_KEYDOWN and 260 is WM_SYSKEYDOWN, so Escape hides the form whether or not
-			// Alt is held.
-			int num = 256;
-			int num2 = 260;
-			if (msg.Msg == num || msg.Msg == num2)
+			// Escape hides the form whether or not Alt is held.
+			const int WM_KEYDOWN = 256;
+			const int WM_SYSKEYDOWN = 260;
+			if (msg.Msg == WM_KEYDOWN || msg.Msg == WM_SYSKEYDOWN)
 			{
 				if (keyData == Keys.Escape)
 				{
@@ -425,8 +424,7 @@ namespace cashier_plug.form
 			printEntity.IsMake = false;
 			printEntity.IsPrintMerchantUnion = (Config.yunPrint.PosPrintNum > 1);
 			printEntity.templateType = "SINCE_MENTIONING";
-			MqttOrderInfo mqttPayOrderInfo = JsonConvert.DeserializeObject<MqttOrderInfo>(jsonStr);
-			printEntity.mqttOrderInfo = mqttPayOrderInfo;
+			printEntity.mqttOrderInfo = JsonConvert.DeserializeObject<MqttOrderInfo>(jsonStr);
 			PrintService.Instance.EnqueueTask(printEntity);
 		}
 
@@ -437,8 +435,7 @@ namespace cashier_plug.form
 			printEntity.IsMake = false;
 			printEntity.IsPrintMerchantUnion = (Config.yunPrint.PosPrintNum > 1);
 			printEntity.templateType = "TAKE_OUT";
-			MqttOrderInfo mqttPayOrderInfo = JsonConvert.DeserializeObject<MqttOrderInfo>(jsonStr);
-			printEntity.mqttOrderInfo = mqttPayOrderInfo;
+			printEntity.mqttOrderInfo = JsonConvert.DeserializeObject<MqttOrderInfo>(jsonStr);
 			PrintService.Instance.EnqueueTask(printEntity);
 		}
 

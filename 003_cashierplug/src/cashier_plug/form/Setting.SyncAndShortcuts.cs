@@ -27,7 +27,7 @@ namespace cashier_plug.form
             // two lines down does fire it, which shows the panel for the saved mode.
             combMoneySyncType.SelectedIndexChanged += new EventHandler(combMoneySyncType_SelectedIndexChanged);
 
-            KeyValuePair<int, string> kvp = new KeyValuePair<int, string>((int)((CashierMode)Config.setting.MoneySyncType), EnumTools.GetDescription<CashierMode>((CashierMode)Config.setting.MoneySyncType, "", false));
+            KeyValuePair<int, string> kvp = new KeyValuePair<int, string>(Config.setting.MoneySyncType, EnumTools.GetDescription<CashierMode>((CashierMode)Config.setting.MoneySyncType, "", false));
             // KeyValuePair compares by value, so this selects the list item only when both the key
             // and the description text match it. Otherwise the selection stays where binding left
             // it.
@@ -313,7 +313,6 @@ namespace cashier_plug.form
             try
             {
                 Dictionary<string, string> dict = getGroupKeys();
-                Dictionary<string, string> key = getKeys();
                 foreach (var con in this.tabPageEx5.Controls)
                 {
                     if (con is ComboBox)
@@ -333,24 +332,24 @@ namespace cashier_plug.form
 
                 }
 
-                comb_1.SelectedItem = new KeyValuePair<string, string>(Config.setting.ShowPay.Split('|')[0].ToString(), dict[Config.setting.ShowPay.Split('|')[0].ToString()]);
-                txt_1.Text = Config.setting.ShowPay.Split('|')[1].ToString();
-                comb_2.SelectedItem = new KeyValuePair<string, string>(Config.setting.Account.Split('|')[0].ToString(), dict[Config.setting.Account.Split('|')[0].ToString()]);
-                txt_2.Text = Config.setting.Account.Split('|')[1].ToString();
-                comb_3.SelectedItem = new KeyValuePair<string, string>(Config.setting.MakePrint.Split('|')[0].ToString(), dict[Config.setting.MakePrint.Split('|')[0].ToString()]);
-                txt_3.Text = Config.setting.MakePrint.Split('|')[1].ToString();
-                comb_4.SelectedItem = new KeyValuePair<string, string>(Config.setting.ChangeShifts.Split('|')[0].ToString(), dict[Config.setting.ChangeShifts.Split('|')[0].ToString()]);
-                txt_4.Text = Config.setting.ChangeShifts.Split('|')[1].ToString();
-                comb_5.SelectedItem = new KeyValuePair<string, string>(Config.setting.Refund.Split('|')[0].ToString(), dict[Config.setting.Refund.Split('|')[0].ToString()]);
-                txt_5.Text = Config.setting.Refund.Split('|')[1].ToString();
-                comb_6.SelectedItem = new KeyValuePair<string, string>(Config.setting.Restart.Split('|')[0].ToString(), dict[Config.setting.Restart.Split('|')[0].ToString()]);
-                txt_6.Text = Config.setting.Restart.Split('|')[1].ToString();
-                comb_7.SelectedItem = new KeyValuePair<string, string>(Config.setting.Record.Split('|')[0].ToString(), dict[Config.setting.Record.Split('|')[0].ToString()]);
-                txt_7.Text = Config.setting.Record.Split('|')[1].ToString();
-                comb_8.SelectedItem = new KeyValuePair<string, string>(Config.setting.MemberRecharge.Split('|')[0].ToString(), dict[Config.setting.MemberRecharge.Split('|')[0].ToString()]);
-                txt_8.Text = Config.setting.MemberRecharge.Split('|')[1].ToString();
-                comb_9.SelectedItem = new KeyValuePair<string, string>(Config.setting.ClearGoodsBarCode.Split('|')[0].ToString(), dict[Config.setting.ClearGoodsBarCode.Split('|')[0].ToString()]);
-                txt_9.Text = Config.setting.ClearGoodsBarCode.Split('|')[1].ToString();
+                comb_1.SelectedItem = new KeyValuePair<string, string>(Config.setting.ShowPay.Split('|')[0], dict[Config.setting.ShowPay.Split('|')[0]]);
+                txt_1.Text = Config.setting.ShowPay.Split('|')[1];
+                comb_2.SelectedItem = new KeyValuePair<string, string>(Config.setting.Account.Split('|')[0], dict[Config.setting.Account.Split('|')[0]]);
+                txt_2.Text = Config.setting.Account.Split('|')[1];
+                comb_3.SelectedItem = new KeyValuePair<string, string>(Config.setting.MakePrint.Split('|')[0], dict[Config.setting.MakePrint.Split('|')[0]]);
+                txt_3.Text = Config.setting.MakePrint.Split('|')[1];
+                comb_4.SelectedItem = new KeyValuePair<string, string>(Config.setting.ChangeShifts.Split('|')[0], dict[Config.setting.ChangeShifts.Split('|')[0]]);
+                txt_4.Text = Config.setting.ChangeShifts.Split('|')[1];
+                comb_5.SelectedItem = new KeyValuePair<string, string>(Config.setting.Refund.Split('|')[0], dict[Config.setting.Refund.Split('|')[0]]);
+                txt_5.Text = Config.setting.Refund.Split('|')[1];
+                comb_6.SelectedItem = new KeyValuePair<string, string>(Config.setting.Restart.Split('|')[0], dict[Config.setting.Restart.Split('|')[0]]);
+                txt_6.Text = Config.setting.Restart.Split('|')[1];
+                comb_7.SelectedItem = new KeyValuePair<string, string>(Config.setting.Record.Split('|')[0], dict[Config.setting.Record.Split('|')[0]]);
+                txt_7.Text = Config.setting.Record.Split('|')[1];
+                comb_8.SelectedItem = new KeyValuePair<string, string>(Config.setting.MemberRecharge.Split('|')[0], dict[Config.setting.MemberRecharge.Split('|')[0]]);
+                txt_8.Text = Config.setting.MemberRecharge.Split('|')[1];
+                comb_9.SelectedItem = new KeyValuePair<string, string>(Config.setting.ClearGoodsBarCode.Split('|')[0], dict[Config.setting.ClearGoodsBarCode.Split('|')[0]]);
+                txt_9.Text = Config.setting.ClearGoodsBarCode.Split('|')[1];
                 // Hooked only after the initial selections, so loading does not run
                 // comb_SelectedIndexChanged.
                 foreach (var con in this.tabPageEx5.Controls)
@@ -379,7 +378,7 @@ namespace cashier_plug.form
             var com_name = combo.Name;
             // Pairs comb_N with txt_N, e.g. comb_3 with txt_3. Find(...)[0] throws if the text box
             // is missing.
-            var name = "txt_" + com_name.Split('_')[1].ToString();
+            var name = "txt_" + com_name.Split('_')[1];
             var txt = this.tabPageEx5.Controls.Find(name, true)[0] as TextBox;
             // Removed before the conditional add, so the handler is attached at most once.
             // Removing a handler that is not attached does nothing.
@@ -432,7 +431,7 @@ namespace cashier_plug.form
             string[] model = { "A", "B", "C", "D", "E", "F", "G", "H", "I", "J", "K", "L", "M", "N", "O", "P", "Q", "R", "S", "T", "U", "V", "W", "X", "Y", "Z", "F1", "F2", "F3", "F4", "F5", "F6", "F7", "F8", "F9", "F10", "F11", "F12" };
             for (int a = 0; a < model.Length; a++)
             {
-                keys.Add(model[a].ToString(), model[a].ToString());
+                keys.Add(model[a], model[a]);
             }
             keys.Add(Keys.NumPad0.ToString(), "0");
             keys.Add(Keys.NumPad1.ToString(), "1");
@@ -455,15 +454,15 @@ namespace cashier_plug.form
         {
             // The reverse of the load format. With "无" selected and the text cleared, this stores
             // "无|".
-            Config.setting.ShowPay = this.comb_1.SelectedValue.ToString() + "|" + txt_1.Text.ToString();
-            Config.setting.Account = comb_2.SelectedValue.ToString() + "|" + txt_2.Text.ToString();
-            Config.setting.MakePrint = comb_3.SelectedValue.ToString() + "|" + txt_3.Text.ToString();
-            Config.setting.ChangeShifts = comb_4.SelectedValue.ToString() + "|" + txt_4.Text.ToString();
-            Config.setting.Refund = comb_5.SelectedValue.ToString() + "|" + txt_5.Text.ToString();
-            Config.setting.Restart = comb_6.SelectedValue.ToString() + "|" + txt_6.Text.ToString();
-            Config.setting.Record = comb_7.SelectedValue.ToString() + "|" + txt_7.Text.ToString();
-            Config.setting.MemberRecharge = comb_8.SelectedValue.ToString() + "|" + txt_8.Text.ToString();
-            Config.setting.ClearGoodsBarCode = comb_9.SelectedValue.ToString() + "|" + txt_9.Text.ToString();
+            Config.setting.ShowPay = this.comb_1.SelectedValue.ToString() + "|" + txt_1.Text;
+            Config.setting.Account = comb_2.SelectedValue.ToString() + "|" + txt_2.Text;
+            Config.setting.MakePrint = comb_3.SelectedValue.ToString() + "|" + txt_3.Text;
+            Config.setting.ChangeShifts = comb_4.SelectedValue.ToString() + "|" + txt_4.Text;
+            Config.setting.Refund = comb_5.SelectedValue.ToString() + "|" + txt_5.Text;
+            Config.setting.Restart = comb_6.SelectedValue.ToString() + "|" + txt_6.Text;
+            Config.setting.Record = comb_7.SelectedValue.ToString() + "|" + txt_7.Text;
+            Config.setting.MemberRecharge = comb_8.SelectedValue.ToString() + "|" + txt_8.Text;
+            Config.setting.ClearGoodsBarCode = comb_9.SelectedValue.ToString() + "|" + txt_9.Text;
         }
 
 
@@ -477,10 +476,10 @@ namespace cashier_plug.form
             var combo = sender as ComboBox;
             // Replace changes every "comb" in the name, e.g. "comb_x_2" becomes "txt_x_2", so the
             // text box and picture must follow the same naming.
-            var com_name = combo.Name.Replace("comb", "txt");
+            var txt_name = combo.Name.Replace("comb", "txt");
             var pic_name = combo.Name.Replace("comb", "pic");
             var pic = combo.Parent.Controls.Find(pic_name, true)[0] as PictureBox;
-            var txt = combo.Parent.Controls.Find(com_name, true)[0] as TextBox;
+            var txt = combo.Parent.Controls.Find(txt_name, true)[0] as TextBox;
             // Only "单击" shows the picture and drops key capture. Every other choice attaches it.
             if (combo.Text== "单击")
             {
@@ -508,17 +507,17 @@ namespace cashier_plug.form
             if (col is TextBox)
             {
                 TextBox txt = col as TextBox;
-                var name = txt.Name.Split('_')[2].ToString();
+                var name = txt.Name.Split('_')[2];
                 var propertyName = "Step" + name;
-                txt.Text = obj.GetType().GetProperty(propertyName).GetValue(obj, null).ToString().Split('|')[1].ToString();
+                txt.Text = obj.GetType().GetProperty(propertyName).GetValue(obj, null).ToString().Split('|')[1];
             }
             if (col is ComboBox)
             {
                 ComboBox combox = col as ComboBox;
 
-                var name = combox.Name.Split('_')[2].ToString();
+                var name = combox.Name.Split('_')[2];
                 var propertyName = "Step" + name;
-                combox.SelectedValue = obj.GetType().GetProperty(propertyName).GetValue(obj, null).ToString().Split('|')[0].ToString();
+                combox.SelectedValue = obj.GetType().GetProperty(propertyName).GetValue(obj, null).ToString().Split('|')[0];
             }
             // Only shows the picture when its paired combo is "单击". It never hides it here.
             if (col is PictureBox)

@@ -192,7 +192,7 @@ namespace cashier_plug.form
                     Win32.ReleaseDC(SelectedHandle, hdc);
                     _lastHandle = SelectedHandle;
                 };
-                setPictureDisHandler += new Led.SyncMoneyDecimal(FormObject.led.SyncMoneyFunction2);
+                setPictureDisHandler += new Led.SyncMoneyDecimal(FormObject.led.SyncMoneyValue);
 
                 numPayWait.Value = Config.setting.PayWait;
                 numQueryInterval.Value = Config.setting.QueryInterval;
@@ -312,10 +312,10 @@ namespace cashier_plug.form
             //数据加载完成，使用SelectedIndexChanged事件
             combPrintType.SelectedIndexChanged += combPrintType_SelectedIndexChanged;
 
-            KeyValuePair<int, string> var = new KeyValuePair<int, string>(Config.setting.PrintType, EnumTools.GetDescription<PrintType>((PrintType)Config.setting.PrintType, "", false));
+            KeyValuePair<int, string> savedType = new KeyValuePair<int, string>(Config.setting.PrintType, EnumTools.GetDescription<PrintType>((PrintType)Config.setting.PrintType, "", false));
             // KeyValuePair compares by value, so the selection only changes if both the key and
             // the description equal an entry produced by EnumToIList.
-            combPrintType.SelectedItem = var;
+            combPrintType.SelectedItem = savedType;
             
 
             if (Config.setting.PrintType == 1)
@@ -613,7 +613,7 @@ namespace cashier_plug.form
                         {
                             return;
                         }
-                        var radioButton1 = new RadioButton
+                        var windowOption = new RadioButton
                         {
                             Text = (string.IsNullOrEmpty(args.List[i].WinInfo.szWindowName) ? "窗口[" + i + "]" : args.List[i].WinInfo.szWindowName) + args.List[i].WindowContent.Trim(),
                             Width = 130,
@@ -625,21 +625,21 @@ namespace cashier_plug.form
                         };
                         // The button's Tag carries the window handle. Checking it locates that
                         // window again and stores its capture info.
-                        radioButton1.CheckedChanged += (sender1, e1) =>
+                        windowOption.CheckedChanged += (sender1, e1) =>
                         {
                             Point location;
                             Win32.WinInfo winInfo;
                             WindowSelectorInfoList intelligenceWindowInfo;
-                            WindowSelector.Locate2((IntPtr)radioButton1.Tag, out location, out winInfo, out intelligenceWindowInfo);
+                            WindowSelector.Locate2((IntPtr)windowOption.Tag, out location, out winInfo, out intelligenceWindowInfo);
                             Config.SetCaptureInfo(location, intelligenceWindowInfo);
                         };
                         // A single match is checked automatically, which fires CheckedChanged
                         // above and saves it without a click.
                         if (args.List.Count == 1)
                         {
-                            radioButton1.Checked = true;
+                            windowOption.Checked = true;
                         }
-                        flowLayoutPanel1.Controls.Add(radioButton1);
+                        flowLayoutPanel1.Controls.Add(windowOption);
                     }
                 }
                 else
@@ -801,11 +801,11 @@ namespace cashier_plug.form
         }
         private void pictureBoxWin_Click(object sender, EventArgs e)
         {
-            // The form is hidden only while pictureBoxWin runs, with OCR stopped first. Afterwards
+            // The form is hidden only while StartCutTool runs, with OCR stopped first. Afterwards
             // the second tab is shown.
             Visible = false;
             OCRHelp.StopOCR();
-            FormObject.led.pictureBoxWin();
+            FormObject.led.StartCutTool();
             Visible = true;
             skintab.SelectedIndex = 1;
         }

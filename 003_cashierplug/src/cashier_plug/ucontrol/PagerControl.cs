@@ -35,7 +35,7 @@ namespace cashier_plug.ucontrol
             Controls.Add(btnPrev);
             Controls.Add(btnNext);
             Size = new Size(400, 30);
-            Refresh_();
+            UpdatePager();
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace cashier_plug.ucontrol
         public int PageIndex
         {
             get { return pageIndex; }
-            set { pageIndex = value < 1 ? 1 : value; Refresh_(); }
+            set { pageIndex = value < 1 ? 1 : value; UpdatePager(); }
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace cashier_plug.ucontrol
         public int PageSize
         {
             get { return pageSize; }
-            set { pageSize = value < 1 ? 1 : value; Refresh_(); }
+            set { pageSize = value < 1 ? 1 : value; UpdatePager(); }
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace cashier_plug.ucontrol
         public int RecordCount
         {
             get { return recordCount; }
-            set { recordCount = value < 0 ? 0 : value; Refresh_(); }
+            set { recordCount = value < 0 ? 0 : value; UpdatePager(); }
         }
 
         private int PageCount
@@ -77,11 +77,11 @@ namespace cashier_plug.ucontrol
                 return;
             }
             pageIndex = index;
-            Refresh_();
+            UpdatePager();
             OnPageChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        private void Refresh_()
+        private void UpdatePager()
         {
             lblInfo.Text = string.Format("共 {0} 条  第 {1}/{2} 页", recordCount, pageIndex, PageCount);
             btnPrev.Enabled = pageIndex > 1;
