@@ -536,7 +536,7 @@ namespace cashier_plug.form
                 //支付成功小票打印
                 if (Config.setting.IsPrintPayTicket)
                 {
-                    util.PrintModel.PrintTicketEntity pte = new util.PrintModel.PrintTicketEntity() { TicketType = 0, order = order, IsMake = false };
+                    util.PrintModel.PrintTicketEntity pte = new util.PrintModel.PrintTicketEntity() { TicketType = util.PrintModel.TicketType.PaySuccessTicket, order = order, IsMake = false };
                     //把发票地址添加到参数中
                     if (Config.setting.Invoice)
                     {
@@ -601,7 +601,7 @@ namespace cashier_plug.form
             {
                 if (Handle != IntPtr.Zero)
                     //HWND_TOPMOST, SWP_NOSIZE | SWP_NOMOVE | SWP_NOACTIVATE
-                    Win32Api.SetWindowPos(this.Handle, -1, 0, 0, 0, 0, 0x0001 | 0x0002 | 0x0010);
+                    Win32Api.SetWindowPos(this.Handle, -1, 0, 0, 0, 0, Win32Api.SWP_NOSIZE | Win32Api.SWP_NOMOVE | Win32Api.SWP_NOACTIVATE);
 
             };
             posTimer.Start();

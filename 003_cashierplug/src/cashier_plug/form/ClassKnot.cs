@@ -79,10 +79,9 @@ namespace cashier_plug.form
             {
                 if (Handle != IntPtr.Zero)
                 {
-                    // -1 is HWND_TOPMOST, and 0x13 combines SWP_NOSIZE, SWP_NOMOVE and
-                    // SWP_NOACTIVATE. The designer sets TopMost to false, so this 200 ms tick is
+                    // -1 is HWND_TOPMOST. The designer sets TopMost to false, so this 200 ms tick is
                     // what keeps the window on top while it is visible.
-                    Win32Api.SetWindowPos(Handle, -1, 0, 0, 0, 0, 0x13); // 置顶，不移动、不改变大小、不激活
+                    Win32Api.SetWindowPos(Handle, -1, 0, 0, 0, 0, Win32Api.SWP_NOSIZE | Win32Api.SWP_NOMOVE | Win32Api.SWP_NOACTIVATE); // 置顶，不移动、不改变大小、不激活
                 }
             };
             #endregion
@@ -186,8 +185,8 @@ namespace cashier_plug.form
                     if (Config.setting.jwCode)
                     {
                         #region 特征监听
-                        HotKey.RegisterHotKey(Handle, 19881101, 0, Keys.Escape);//Esc
-                        HotKey.RegisterHotKey(Handle, 19881103, 0, Keys.Enter);//Enter
+                        HotKey.RegisterHotKey(Handle, 19881101, HotKey.KeyModifiers.None, Keys.Escape);//Esc
+                        HotKey.RegisterHotKey(Handle, 19881103, HotKey.KeyModifiers.None, Keys.Enter);//Enter
                         #endregion
                     }
                     #endregion

@@ -67,7 +67,7 @@ namespace cashier_plug.form
                 Init();
                 // String sources (ports) go through regex parsing. Decimal sources (OCR, window,
                 // JT, capture) go straight to the display.
-                ProcessMonitor.portMonitorHandler += SyncMoneyFunction;
+                ProcessMonitor.processMonitorHandler += SyncMoneyFunction;
                 VirtualAerialPort.virtualHandler += SyncMoneyFunction;
                 OCRHelp.pictureDisHandler += SyncMoneyValue;
                 WindowDis.windowDisHandler += SyncMoneyValue;

@@ -455,7 +455,7 @@ namespace cashier_plug.form
             {
                 Order order = BeanUtils.Mapper<Order, OrderInfoResult>(row);
                 order.amount = row.amountYuan;
-                QueueThread.Instance().EnqueueTask(new PrintTicketEntity() { TicketType = 0, order = order, IsMake = true });
+                QueueThread.Instance().EnqueueTask(new PrintTicketEntity() { TicketType = TicketType.PaySuccessTicket, order = order, IsMake = true });
             }
             else if (column == refund && row.state == (int)Status.SUCCESS)
             {

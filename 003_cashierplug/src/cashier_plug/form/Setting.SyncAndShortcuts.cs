@@ -123,27 +123,27 @@ namespace cashier_plug.form
                 skinLabel17.Visible = false;
                 combParsingWay.Visible = false;
 
-                if (Convert.ToInt32(this.combMoneySyncType.SelectedValue) == 3)
+                if (Convert.ToInt32(this.combMoneySyncType.SelectedValue) == (int)CashierMode.ProcessPort)
                 {
                     panelProcessDis.Visible = true;
                 }
-                if (Convert.ToInt32(this.combMoneySyncType.SelectedValue) == 1)
+                if (Convert.ToInt32(this.combMoneySyncType.SelectedValue) == (int)CashierMode.Winform)
                 {
                     panelWindowDis.Visible = true;
                 }
-                if (Convert.ToInt32(this.combMoneySyncType.SelectedValue) == 5)
+                if (Convert.ToInt32(this.combMoneySyncType.SelectedValue) == (int)CashierMode.MonitorPort)
                 {
                     panelSerialPortMonitor.Visible = true;
                     skinLabel17.Visible = true;
                     combParsingWay.Visible = true;
                 }
-                if (Convert.ToInt32(this.combMoneySyncType.SelectedValue) == 2)
+                if (Convert.ToInt32(this.combMoneySyncType.SelectedValue) == (int)CashierMode.VirtualPort)
                 {
                     panelVirtualAerialPort.Visible = true;
                     skinLabel17.Visible = true;
                     combParsingWay.Visible = true;
                 }
-                if (Convert.ToInt32(this.combMoneySyncType.SelectedValue) == 4)
+                if (Convert.ToInt32(this.combMoneySyncType.SelectedValue) == (int)CashierMode.Ocr)
                 {
                     panelPictureDis.Visible = true;
                 }
@@ -168,23 +168,23 @@ namespace cashier_plug.form
             // ShowToolLed would run on every save, not only when switching into mode 1 or 4.
             bool isLED = false;
             bool isLCD = false;
-            if (Config.setting.MoneySyncType == 1)
+            if (Config.setting.MoneySyncType == (int)Config.SyncMoneyType.Winform)
             {
                 isLED = true;
             }
-            if (Config.setting.MoneySyncType == 4)
+            if (Config.setting.MoneySyncType == (int)Config.SyncMoneyType.Ocr)
             {
                 isLCD = true;
             }
             // SelectedValue is unboxed directly, so a null or non-int selection throws here.
             Config.setting.MoneySyncType = (int)this.combMoneySyncType.SelectedValue;
-            if (Config.setting.MoneySyncType == 3)
+            if (Config.setting.MoneySyncType == (int)Config.SyncMoneyType.ProcessPort)
             {
                 // Each mode saves only its own fields. Fields of the other modes keep their
                 // previous values.
                 Config.setting.ProcessName = txtProcessName.Text;
             }
-            if (Config.setting.MoneySyncType == 1 )
+            if (Config.setting.MoneySyncType == (int)Config.SyncMoneyType.Winform )
             {
                 if (WinType1.Checked)
                 {
@@ -202,16 +202,16 @@ namespace cashier_plug.form
                     FormObject.ShowToolLed(2);
                 }
             }
-            if (Config.setting.MoneySyncType == 5)
+            if (Config.setting.MoneySyncType == (int)Config.SyncMoneyType.MonitorPort)
             {
                 Config.setting.MonitorPort = combMonitorPort.Text;
             }
-            if (Config.setting.MoneySyncType == 2)
+            if (Config.setting.MoneySyncType == (int)Config.SyncMoneyType.VirtualPort)
             {
                 Config.setting.InPort = combInPort.Text;
                 Config.setting.OutPort = combOutPort.Text;
             }
-            if (Config.setting.MoneySyncType == 4)
+            if (Config.setting.MoneySyncType == (int)Config.SyncMoneyType.Ocr)
             {
                 //这里存的本地/网络
                 if (PicType1.Checked)

@@ -38,7 +38,7 @@ namespace cashier_plug.form
         {
             // HWND_TOPMOST with SWP_NOSIZE and SWP_NOMOVE keeps the form above other windows
             // without changing its size or position.
-            Win32Api.SetWindowPos(Handle, -1, 0, 0, 0, 0, 0x0001 | 0x0002);
+            Win32Api.SetWindowPos(Handle, -1, 0, 0, 0, 0, Win32Api.SWP_NOSIZE | Win32Api.SWP_NOMOVE);
             skinPictureBox4.MouseDown += skinPictureBox4_MouseDown;
 
             if (!Common.isCLJ())
@@ -318,24 +318,24 @@ namespace cashier_plug.form
             combPrintType.SelectedItem = savedType;
             
 
-            if (Config.setting.PrintType == 1)
+            if (Config.setting.PrintType == (int)PrintType.DrivePrint)
             {
                 combPrintDrive.Text = Config.setting.Printer;
             } 
-            if (Config.setting.PrintType == 2)
+            if (Config.setting.PrintType == (int)PrintType.LPTPrint)
             {
                 combPrintLPT.Text = Config.setting.Printer;
             }
-            if (Config.setting.PrintType == 3)
+            if (Config.setting.PrintType == (int)PrintType.ComPrint)
             {
                 combPrintCom.Text = Config.setting.Printer;
                 combPrintComRate.Text = Config.setting.BaudRate;
             }
-            if (Config.setting.PrintType == 4)
+            if (Config.setting.PrintType == (int)PrintType.USBPrint)
             {
                 combPrintUSB.Text = Config.setting.Printer;
             }
-            if (Config.setting.PrintType == 5)
+            if (Config.setting.PrintType == (int)PrintType.NetPrint)
             {
                 textBoxIP.Text = Config.setting.Printer;
                 textBoxIPPort.Text = Config.setting.PrintPort;
@@ -375,23 +375,23 @@ namespace cashier_plug.form
                 panelUSB.Visible = false;
                 // Every panel is hidden first. A value outside 1 to 5 leaves them all hidden, and
                 // a value that cannot be converted is logged.
-                if (Convert.ToInt32(combPrintType.SelectedValue) == 1)
+                if (Convert.ToInt32(combPrintType.SelectedValue) == (int)PrintType.DrivePrint)
                 {
                     panelDrive.Visible = true;
                 }
-                if (Convert.ToInt32(combPrintType.SelectedValue) == 2)
+                if (Convert.ToInt32(combPrintType.SelectedValue) == (int)PrintType.LPTPrint)
                 {
                     panelLPT.Visible = true;
                 }
-                if (Convert.ToInt32(combPrintType.SelectedValue) == 3)
+                if (Convert.ToInt32(combPrintType.SelectedValue) == (int)PrintType.ComPrint)
                 {
                     panelCom.Visible = true;
                 }
-                if (Convert.ToInt32(combPrintType.SelectedValue) == 4)
+                if (Convert.ToInt32(combPrintType.SelectedValue) == (int)PrintType.USBPrint)
                 {
                     panelUSB.Visible = true;
                 }
-                if (Convert.ToInt32(combPrintType.SelectedValue) == 5)
+                if (Convert.ToInt32(combPrintType.SelectedValue) == (int)PrintType.NetPrint)
                 {
                     panelNet.Visible = true;
                 }
@@ -442,23 +442,23 @@ namespace cashier_plug.form
             // Printer holds a different kind of value per type: a driver name, an LPT name, a COM
             // name, a USB device name, or an IP for the network type. Type 0 and unknown types
             // leave Printer and the other port fields as they were.
-            if (Config.setting.PrintType == 0)
+            if (Config.setting.PrintType == (int)PrintType.Default)
             {
-            } else if (Config.setting.PrintType == 1)
+            } else if (Config.setting.PrintType == (int)PrintType.DrivePrint)
             {
                 Config.setting.Printer = combPrintDrive.Text;
-            } else if (Config.setting.PrintType == 2)
+            } else if (Config.setting.PrintType == (int)PrintType.LPTPrint)
             {
                 Config.setting.Printer = combPrintLPT.Text;
-            } else if (Config.setting.PrintType == 3)
+            } else if (Config.setting.PrintType == (int)PrintType.ComPrint)
             {
                 Config.setting.Printer = combPrintCom.Text;
                 Config.setting.BaudRate = combPrintComRate.Text;
-            } else if (Config.setting.PrintType == 4)
+            } else if (Config.setting.PrintType == (int)PrintType.USBPrint)
             {
                 Config.setting.Printer = combPrintUSB.Text;
                 Config.setting.UsbPrinterDevicePath = PrintControls.Instance.GetUsbPrintDevicePath(combPrintUSB.Text);
-            } else if (Config.setting.PrintType == 5)
+            } else if (Config.setting.PrintType == (int)PrintType.NetPrint)
             {
                 Config.setting.Printer = textBoxIP.Text.Trim();
                 Config.setting.PrintPort = textBoxIPPort.Text.Trim();
@@ -600,7 +600,7 @@ namespace cashier_plug.form
             while (flowLayoutPanel1.Controls.Count > 0) { flowLayoutPanel1.Controls[0].Font.Dispose(); flowLayoutPanel1.Controls[0].Dispose(); }
             flowLayoutPanel1.Controls.Clear();
             skinLabel27.Visible = false;
-            CaptureService.captureHelper.DynamicCapture2(textBoxAmount.Text, args =>
+            CaptureService.captureHelper.FindWindowsContaining(textBoxAmount.Text, args =>
             {
                 if (args.List.Count > 0)
                 {
@@ -630,7 +630,7 @@ namespace cashier_plug.form
                             Point location;
                             Win32.WinInfo winInfo;
                             WindowSelectorInfoList intelligenceWindowInfo;
-                            WindowSelector.Locate2((IntPtr)windowOption.Tag, out location, out winInfo, out intelligenceWindowInfo);
+                            WindowSelector.LocateWindow((IntPtr)windowOption.Tag, out location, out winInfo, out intelligenceWindowInfo);
                             Config.SetCaptureInfo(location, intelligenceWindowInfo);
                         };
                         // A single match is checked automatically, which fires CheckedChanged
@@ -722,7 +722,7 @@ namespace cashier_plug.form
 
             // The processed preview is only produced for MoneySyncType 4 when at least one of
             // grayscale, blur or threshold is enabled.
-            if (Config.setting.MoneySyncType == 4)
+            if (Config.setting.MoneySyncType == (int)Config.SyncMoneyType.Ocr)
             {
                 if (Config.setting.PicGrayscale || Config.setting.Blur || Config.setting.Thresh)
                 {
@@ -778,7 +778,7 @@ namespace cashier_plug.form
                     IntPtr ipOld = Win32.SelectObject(ID_hdcDest, ID_bitmap);
                     // SRCCOPY combined with CAPTUREBLT, so layered windows are included in the
                     // copy. Only the primary screen is captured: SM_CXSCREEN by SM_CYSCREEN.
-                    Win32.BitBlt(ID_hdcDest, 0, 0, intWidth, intHeight, ID_hdcSrc, 0, 0, (0x00CC0020 | 0x40000000));
+                    Win32.BitBlt(ID_hdcDest, 0, 0, intWidth, intHeight, ID_hdcSrc, 0, 0, Win32.SRCCOPY | Win32.CAPTUREBLT);
                     // The old bitmap is selected back before DeleteDC, so the compatible bitmap is
                     // no longer selected into a DC when it is converted and deleted.
                     Win32.SelectObject(ID_hdcDest, ipOld);

@@ -17,7 +17,7 @@ namespace cashier_plug.util
         {
             try
             {
-                Control ui = owner ?? (Control)FormObject.main;
+                Control ui = owner ?? FormObject.main;
                 if (ui != null && ui.IsHandleCreated && ui.InvokeRequired)
                 {
                     ui.BeginInvoke(new Action(() => msg(text, type, owner, position)));

@@ -49,9 +49,7 @@ namespace cashier_plug.yunclient
             signBuilder.Remove(signBuilder.Length - 1, 1);
             
 
-            var sign = EncodeUtil.OAuthUrlEncode(RsaUtil.sign(signBuilder.ToString()));
-
-            return sign;
+            return EncodeUtil.OAuthUrlEncode(RsaUtil.sign(signBuilder.ToString()));
         }
 
         public RequestSettings()

@@ -633,8 +633,7 @@ namespace cashier_plug.util.PrintModel
         {
             float length1= g.MeasureString("-", font).Width;
             float length2= g.MeasureString("--", font).Width;
-            float lenthA = length2 - length1;
-            return lenthA;
+            return length2 - length1;
         }
 
 

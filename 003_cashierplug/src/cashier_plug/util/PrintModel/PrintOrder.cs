@@ -108,7 +108,7 @@ namespace cashier_plug.util.PrintModel
             // character takes 1 column and a Chinese character 2. For example, {"交易金额", "12.00元"}
             // is 8 + 7 = 15 bytes, which leaves 17 spaces on a 32-column line. Callers pass the
             // parts of a line already split at "：", so the colon's own two bytes are not counted.
-            var spaceSize = contents.Sum(p => Encoding.GetEncoding(54936).GetBytes(p).Length * (doubleWidth ? 2 : 1));
+            var spaceSize = contents.Sum(p => ESCPosDocumentFragment.TextEncoding.GetBytes(p).Length * (doubleWidth ? 2 : 1));
             // The result is negative when the parts overflow the line. Callers treat a negative
             // value as "print each part on its own line".
             return dots - spaceSize;
@@ -140,31 +140,30 @@ namespace cashier_plug.util.PrintModel
         /// <summary>
         /// 拼接格式
         /// </summary>
-        /// <param name="format"></param>
-        /// <param name="format1"></param>
-        /// <param name="format2"></param>
+        /// <param name="label"></param>
+        /// <param name="count"></param>
+        /// <param name="amount"></param>
         /// <returns></returns>
-        public static string Calculateformat(string format, string format1, string format2)
+        public static string Calculateformat(string label, string count, string amount)
         {
             // Padding goes in front of the count and the amount, so both are right-aligned in
             // their columns. For example, on 58 paper the count "3" gets 10-1=9 spaces and the
             // amount "12.00" gets 14-5=9 spaces.
-            int type = Secondsize - Encoding.GetEncoding(54936).GetBytes(format1).Length;
-            int type1 = Thirdsize - Encoding.GetEncoding(54936).GetBytes(format2).Length;
-            if (type <= 0)
+            int countPadding = Secondsize - ESCPosDocumentFragment.TextEncoding.GetBytes(count).Length;
+            int amountPadding = Thirdsize - ESCPosDocumentFragment.TextEncoding.GetBytes(amount).Length;
+            if (countPadding <= 0)
             {
-                type = 0;
+                countPadding = 0;
                 // An overflowing count is cut to Secondsize-2 characters and gets the 2-byte "笔"
                 // suffix. Substring counts characters, not bytes.
-                format1 = format1.Substring(0, Secondsize - 2) + "笔";
+                count = count.Substring(0, Secondsize - 2) + "笔";
             }
-            if (type1 <= 0)
+            if (amountPadding <= 0)
             {
-                type1 = 0;
-                format2 = format2.Substring(0, Thirdsize - 2) + "元";
+                amountPadding = 0;
+                amount = amount.Substring(0, Thirdsize - 2) + "元";
             }
-            format = format + new string(' ', type) + format1 + new string(' ', type1) + format2;
-            return format;
+            return label + new string(' ', countPadding) + count + new string(' ', amountPadding) + amount;
         }
 
         /// <summary>
@@ -186,7 +185,7 @@ namespace cashier_plug.util.PrintModel
                 {
                     EScPosAlign_PrintLPTRel(entity);
                 }
-                else if (entity.TicketType == 0)
+                else if (entity.TicketType == TicketType.PaySuccessTicket)
                 {
                     EscPosAlign_PrintLPT(entity);
                 }
@@ -207,11 +206,11 @@ namespace cashier_plug.util.PrintModel
         {
             if (isGp7645)
             {
-                var beforeLength = Encoding.GetEncoding(54936).GetBytes(c1).Length;
+                var beforeLength = ESCPosDocumentFragment.TextEncoding.GetBytes(c1).Length;
                 // This branch scales the second part as if its characters past the first two were
                 // 4/3 as wide. For example, c1 "实收金额" is 8 bytes and c2 "12.00元" is 7 bytes, so
                 // after = (7-2)/3*4+2 ≈ 8.67 and the result is (int)(32-4-8-8.67) = 11.
-                var afterLength = ((Encoding.GetEncoding(54936).GetBytes(c2).Length - 2) / 3d) * 4 + 2;
+                var afterLength = ((ESCPosDocumentFragment.TextEncoding.GetBytes(c2).Length - 2) / 3d) * 4 + 2;
 
                 // This branch is clamped at 0, so a caller never sees a negative value here and
                 // never splits the line into two.
@@ -219,7 +218,7 @@ namespace cashier_plug.util.PrintModel
             }
             else
             {
-                var byteCount = Encoding.GetEncoding(54936).GetBytes(c1).Length + Encoding.GetEncoding(54936).GetBytes(c2).Length;
+                var byteCount = ESCPosDocumentFragment.TextEncoding.GetBytes(c1).Length + ESCPosDocumentFragment.TextEncoding.GetBytes(c2).Length;
                 // The default branch is the same byte sum as CalculateBarSpaceCount and can go
                 // negative. The summary slip relies on that to decide whether to split a line.
                 return dots - byteCount;
@@ -258,7 +257,7 @@ namespace cashier_plug.util.PrintModel
                 // PrintType 1 hands the whole slip to PrintDocumentPrintOrder, and none of the
                 // ESC/POS building below runs. The refund, shift and summary slips follow the same
                 // rule.
-                if (Config.setting.PrintType == 1)
+                if (Config.setting.PrintType == (int)PrintType.DrivePrint)
                 {
                     PrintDocumentPrintOrder.Instance.PrintDocument_PayPrint(entity);
                     return;
@@ -298,18 +297,18 @@ namespace cashier_plug.util.PrintModel
                 if (entity.IsMake) lines.Add(string.Format("补打时间：{0:yyyy-MM-dd HH:mm:ss}", DateTime.Now));
                 foreach (var line in lines)
                 {
-                    string[] info1 = line.Split(new[] { "：" }, StringSplitOptions.None);
+                    string[] parts = line.Split(new[] { "：" }, StringSplitOptions.None);
                     // A line stays on one row only if label, colon (two bytes) and value fit.
                     // Otherwise the label with its colon and the value are printed on separate
                     // rows.
-                    if (CalculateBarSpaceCount(info1, size) >= 2)
+                    if (CalculateBarSpaceCount(parts, size) >= 2)
                     {
                         doc.PrintLine(line, true);
                     }
                     else //当换行超出行数时使得每项单独起一行
                     {
-                        doc.PrintLine(info1[0] + "：", true);
-                        doc.PrintLine(info1[1] ?? string.Empty, true);
+                        doc.PrintLine(parts[0] + "：", true);
+                        doc.PrintLine(parts[1] ?? string.Empty, true);
                     }
                 }
                 doc.Add(new SelectJustification(JustificationType.Left));
@@ -328,18 +327,17 @@ namespace cashier_plug.util.PrintModel
                      new string[]{ "交易金额",entity.order.amount+"元"} };
                 foreach (var sp in details)
                 {
-                    var byteCount = CalculateBarSpaceCount(sp, size);
+                    var spaceCount = CalculateBarSpaceCount(sp, size);
                     // A negative count means the label and value don't fit, so they go on two
                     // rows. Otherwise the spaces push the value to the right edge.
-                    if (byteCount < 0)
+                    if (spaceCount < 0)
                     {
                         doc.PrintLine(sp[0], true);
                         doc.PrintLine(sp[1], true);
                     }
-                    else if (byteCount >= 0)
+                    else if (spaceCount >= 0)
                     {
-                        var str = sp[0] + new string(' ', byteCount) + sp[1];
-                        doc.PrintLine(str, true); ;
+                                                doc.PrintLine(sp[0] + new string(' ', spaceCount) + sp[1], true);
                     }
                 }
                 // Reset returns the printer to normal size before the divider, so the dashes still
@@ -375,8 +373,7 @@ namespace cashier_plug.util.PrintModel
                 {
                     doc.Add(new CutPaper(CutType.Partial));
                 }
-                var bytes = doc.GetBytes();
-                PrintControls.Instance.ESCPOSPrintLine(bytes);
+                PrintControls.Instance.ESCPOSPrintLine(doc.GetBytes());
             }
             catch (Exception Ex)
             {
@@ -464,7 +461,7 @@ namespace cashier_plug.util.PrintModel
         {
             try
             {
-                if (Config.setting.PrintType == 1)
+                if (Config.setting.PrintType == (int)PrintType.DrivePrint)
                 {
                     PrintDocumentPrintOrder.Instance.PrintDocument_RefundPrint(entity);
                     return;
@@ -485,15 +482,15 @@ namespace cashier_plug.util.PrintModel
 
                 foreach (var sp in details)
                 {
-                    string[] info1 = sp.Split(new[] { "：" }, StringSplitOptions.None);
-                    if (CalculateBarSpaceCount(info1, size) >= 2)
+                    string[] parts = sp.Split(new[] { "：" }, StringSplitOptions.None);
+                    if (CalculateBarSpaceCount(parts, size) >= 2)
                     {
                         doc.PrintLine(sp, true);
                     }
                     else //当换行超出行数时使得每项单独起一行
                     {
-                        doc.PrintLine(info1[0] + "：", true);
-                        doc.PrintLine(info1[1] ?? string.Empty, true);
+                        doc.PrintLine(parts[0] + "：", true);
+                        doc.PrintLine(parts[1] ?? string.Empty, true);
                     }
                 }
                 doc.Add(new TextLine(new string('-', size), true));
@@ -521,8 +518,7 @@ namespace cashier_plug.util.PrintModel
                 {
                     doc.Add(new CutPaper(CutType.Partial));
                 }
-                var bytes = doc.GetBytes();
-                PrintControls.Instance.ESCPOSPrintLine(bytes);
+                PrintControls.Instance.ESCPOSPrintLine(doc.GetBytes());
             }
             catch (Exception Ex)
             {
@@ -539,7 +535,7 @@ namespace cashier_plug.util.PrintModel
         {
             try
             {
-                if (Config.setting.PrintType == 1)
+                if (Config.setting.PrintType == (int)PrintType.DrivePrint)
                 {
                     PrintDocumentPrintOrder.Instance.PrintDocument_ChangeShiftsPrint(cEntity);
                     return;
@@ -557,15 +553,15 @@ namespace cashier_plug.util.PrintModel
                   "开始时间：" + cEntity.ShiftsStartDate,
                   "结束时间：" + cEntity.ShiftsEndDate }, p =>
                 {
-                    string[] info1 = p.Split(new[] { "：" }, StringSplitOptions.None);
-                    if (CalculateBarSpaceCount(info1, size) >= 2)
+                    string[] parts = p.Split(new[] { "：" }, StringSplitOptions.None);
+                    if (CalculateBarSpaceCount(parts, size) >= 2)
                     {
                         doc.PrintLine(p, true);
                     }
                     else //当换行超出行数时使得每项单独起一行
                     {
-                        doc.PrintLine(info1[0] + "：", true);
-                        doc.PrintLine(info1[1] ?? string.Empty, true);
+                        doc.PrintLine(parts[0] + "：", true);
+                        doc.PrintLine(parts[1] ?? string.Empty, true);
                     }
                 });
 
@@ -589,8 +585,7 @@ namespace cashier_plug.util.PrintModel
                     {
                         // Null counts and amounts are passed as empty strings. An empty column
                         // becomes all spaces, which keeps the next column in place.
-                        var str = Calculateformat(p[0], p[1], p[2]);
-                        doc.PrintLine(str, true);
+                                                doc.PrintLine(Calculateformat(p[0], p[1], p[2]), true);
                     });
                 }
 
@@ -607,8 +602,7 @@ namespace cashier_plug.util.PrintModel
                     list.Add(new string[] { "云闪付  ", cEntity.ysfRNum ?? "", cEntity.ysfRMoney ?? "" });
                     list.ForEach(p =>
                     {
-                        var str = Calculateformat(p[0], p[1], p[2]);
-                        doc.PrintLine(str, true);
+                                                doc.PrintLine(Calculateformat(p[0], p[1], p[2]), true);
                     });
                 }
                 doc.Add(new SelectJustification(JustificationType.Left));
@@ -628,16 +622,15 @@ namespace cashier_plug.util.PrintModel
                     list.Add(new string[] { "实收金额", cEntity.Balance ?? "" });
                     list.ForEach(p =>
                     {
-                        var byteCount = CalculateBarSpaceCount(p, size);
-                        if (byteCount < 0)
+                        var spaceCount = CalculateBarSpaceCount(p, size);
+                        if (spaceCount < 0)
                         {
                             doc.PrintLine(p[0], true);
                             doc.PrintLine(p[1], true);
                         }
-                        else if (byteCount >= 0)
+                        else if (spaceCount >= 0)
                         {
-                            var str = p[0] + new string(' ', byteCount) + p[1];
-                            doc.PrintLine(str, true);
+                                                        doc.PrintLine(p[0] + new string(' ', spaceCount) + p[1], true);
                         }
                     });
                 }
@@ -650,8 +643,7 @@ namespace cashier_plug.util.PrintModel
                 {
                     doc.Add(new CutPaper(CutType.Partial));
                 }
-                var bytes = doc.GetBytes();
-                PrintControls.Instance.ESCPOSPrintLine(bytes);
+                PrintControls.Instance.ESCPOSPrintLine(doc.GetBytes());
             }
             catch (Exception e)
             {
@@ -668,7 +660,7 @@ namespace cashier_plug.util.PrintModel
         {
             try
             {
-                if (Config.setting.PrintType == 1)
+                if (Config.setting.PrintType == (int)PrintType.DrivePrint)
                 {
                     PrintDocumentPrintOrder.Instance.PrintDocument_SummaryPrint(totalResult);
                     return;
@@ -686,15 +678,15 @@ namespace cashier_plug.util.PrintModel
                   "开始时间：" + totalResult.dtBegin,
                   "结束时间：" + totalResult.dtEnd }, p =>
                 {
-                    string[] info1 = p.Split(new[] { "：" }, StringSplitOptions.None);
-                    if (CalculateBarSpaceCount(info1, size) >= 2)
+                    string[] parts = p.Split(new[] { "：" }, StringSplitOptions.None);
+                    if (CalculateBarSpaceCount(parts, size) >= 2)
                     {
                         doc.PrintLine(p, true);
                     }
                     else //当换行超出行数时使得每项单独起一行
                     {
-                        doc.PrintLine(info1[0] + "：", true);
-                        doc.PrintLine(info1[1] ?? string.Empty, true);
+                        doc.PrintLine(parts[0] + "：", true);
+                        doc.PrintLine(parts[1] ?? string.Empty, true);
                     }
                 });
                 doc.Add(new Reset());
@@ -713,16 +705,15 @@ namespace cashier_plug.util.PrintModel
                     {
                         // Padding is computed with the non-clamped branch, so a negative result
                         // splits an overflowing pair into two rows.
-                        var byteCount = CalculatorDoubleHeightLineSpaceCount(p[0], p[1], size);
-                        if (byteCount < 0)
+                        var spaceCount = CalculatorDoubleHeightLineSpaceCount(p[0], p[1], size);
+                        if (spaceCount < 0)
                         {
                             doc.PrintLine(p[0], true);
                             doc.PrintLine(p[1], true);
                         }
-                        else if (byteCount >= 0)
+                        else if (spaceCount >= 0)
                         {
-                            var str = p[0] + new string(' ', byteCount) + p[1];
-                            doc.PrintLine(str, true);
+                                                        doc.PrintLine(p[0] + new string(' ', spaceCount) + p[1], true);
                         }
 
                     });
@@ -738,16 +729,15 @@ namespace cashier_plug.util.PrintModel
                     list.Add(new string[] { "收款笔数", string.Format("{0}笔", totalResult.WECHAT.payCount) });
                     list.ForEach(p =>
                     {
-                        var byteCount = CalculatorDoubleHeightLineSpaceCount(p[0], p[1], size);
-                        if (byteCount < 0)
+                        var spaceCount = CalculatorDoubleHeightLineSpaceCount(p[0], p[1], size);
+                        if (spaceCount < 0)
                         {
                             doc.PrintLine(p[0], true);
                             doc.PrintLine(p[1], true);
                         }
-                        else if (byteCount >= 0)
+                        else if (spaceCount >= 0)
                         {
-                            var str = p[0] + new string(' ', byteCount) + p[1];
-                            doc.PrintLine(str, true);
+                                                        doc.PrintLine(p[0] + new string(' ', spaceCount) + p[1], true);
                         }
                     });
                 }
@@ -763,16 +753,15 @@ namespace cashier_plug.util.PrintModel
                     list.Add(new string[] { "收款笔数", string.Format("{0}笔", totalResult.YSFPAY.payCount) });
                     list.ForEach(p =>
                     {
-                        var byteCount = CalculatorDoubleHeightLineSpaceCount(p[0], p[1], size);
-                        if (byteCount < 0)
+                        var spaceCount = CalculatorDoubleHeightLineSpaceCount(p[0], p[1], size);
+                        if (spaceCount < 0)
                         {
                             doc.PrintLine(p[0], true);
                             doc.PrintLine(p[1], true);
                         }
-                        else if (byteCount >= 0)
+                        else if (spaceCount >= 0)
                         {
-                            var str = p[0] + new string(' ', byteCount) + p[1];
-                            doc.PrintLine(str, true);
+                                                        doc.PrintLine(p[0] + new string(' ', spaceCount) + p[1], true);
                         }
                     });
                 }
@@ -787,16 +776,15 @@ namespace cashier_plug.util.PrintModel
                     list.Add(new string[] { "收款笔数", string.Format("{0}笔", totalResult.OTHER.payCount) });
                     list.ForEach(p =>
                     {
-                        var byteCount = CalculatorDoubleHeightLineSpaceCount(p[0], p[1], size);
-                        if (byteCount < 0)
+                        var spaceCount = CalculatorDoubleHeightLineSpaceCount(p[0], p[1], size);
+                        if (spaceCount < 0)
                         {
                             doc.PrintLine(p[0], true);
                             doc.PrintLine(p[1], true);
                         }
-                        else if (byteCount >= 0)
+                        else if (spaceCount >= 0)
                         {
-                            var str = p[0] + new string(' ', byteCount) + p[1];
-                            doc.PrintLine(str, true);
+                                                        doc.PrintLine(p[0] + new string(' ', spaceCount) + p[1], true);
                         }
                     });
                 }
@@ -812,16 +800,15 @@ namespace cashier_plug.util.PrintModel
                     list.Add(new string[] { "退款笔数", string.Format("{0}笔", totalResult.WECHAT.refundCount) });
                     list.ForEach(p =>
                     {
-                        var byteCount = CalculatorDoubleHeightLineSpaceCount(p[0], p[1], size);
-                        if (byteCount < 0)
+                        var spaceCount = CalculatorDoubleHeightLineSpaceCount(p[0], p[1], size);
+                        if (spaceCount < 0)
                         {
                             doc.PrintLine(p[0], true);
                             doc.PrintLine(p[1], true);
                         }
-                        else if (byteCount >= 0)
+                        else if (spaceCount >= 0)
                         {
-                            var str = p[0] + new string(' ', byteCount) + p[1];
-                            doc.PrintLine(str, true);
+                                                        doc.PrintLine(p[0] + new string(' ', spaceCount) + p[1], true);
                         }
                     });
                 }
@@ -836,16 +823,15 @@ namespace cashier_plug.util.PrintModel
                     list.Add(new string[] { "退款笔数", string.Format("{0}笔", totalResult.ALIPAY.refundCount) });
                     list.ForEach(p =>
                     {
-                        var byteCount = CalculatorDoubleHeightLineSpaceCount(p[0], p[1], size);
-                        if (byteCount < 0)
+                        var spaceCount = CalculatorDoubleHeightLineSpaceCount(p[0], p[1], size);
+                        if (spaceCount < 0)
                         {
                             doc.PrintLine(p[0], true);
                             doc.PrintLine(p[1], true);
                         }
-                        else if (byteCount >= 0)
+                        else if (spaceCount >= 0)
                         {
-                            var str = p[0] + new string(' ', byteCount) + p[1];
-                            doc.PrintLine(str, true);
+                                                        doc.PrintLine(p[0] + new string(' ', spaceCount) + p[1], true);
                         }
                     });
                 }
@@ -865,16 +851,15 @@ namespace cashier_plug.util.PrintModel
                     list.Add(new string[] { "退款笔数", string.Format("{0}笔", totalResult.refundCount) });
                     list.ForEach(p =>
                     {
-                        var byteCount = CalculatorDoubleHeightLineSpaceCount(p[0], p[1], size);
-                        if (byteCount < 0)
+                        var spaceCount = CalculatorDoubleHeightLineSpaceCount(p[0], p[1], size);
+                        if (spaceCount < 0)
                         {
                             doc.PrintLine(p[0], true);
                             doc.PrintLine(p[1], true);
                         }
-                        else if (byteCount >= 0)
+                        else if (spaceCount >= 0)
                         {
-                            var str = p[0] + new string(' ', byteCount) + p[1];
-                            doc.PrintLine(str, true);
+                                                        doc.PrintLine(p[0] + new string(' ', spaceCount) + p[1], true);
                         }
                     });
                 }
@@ -895,16 +880,15 @@ namespace cashier_plug.util.PrintModel
                         (Convert.ToDecimal(totalResult.payAmount) - Convert.ToDecimal(totalResult.refundAmount)).ToString()) + "元" });
                     list.ForEach(p =>
                     {
-                        var byteCount = CalculatorDoubleHeightLineSpaceCount(p[0], p[1], size);
-                        if (byteCount < 0)
+                        var spaceCount = CalculatorDoubleHeightLineSpaceCount(p[0], p[1], size);
+                        if (spaceCount < 0)
                         {
                             doc.PrintLine(p[0], true);
                             doc.PrintLine(p[1], true);
                         }
-                        else if (byteCount >= 0)
+                        else if (spaceCount >= 0)
                         {
-                            var str = p[0] + new string(' ', byteCount) + p[1];
-                            doc.PrintLine(str, true);
+                                                        doc.PrintLine(p[0] + new string(' ', spaceCount) + p[1], true);
                         }
                     });
                 }
@@ -921,8 +905,7 @@ namespace cashier_plug.util.PrintModel
                 {
                     doc.Add(new CutPaper(CutType.Partial));
                 }
-                var bytes = doc.GetBytes();
-                PrintControls.Instance.ESCPOSPrintLine(bytes);
+                PrintControls.Instance.ESCPOSPrintLine(doc.GetBytes());
             }
             catch (Exception e)
             {

@@ -18,7 +18,7 @@ namespace cashier_plug.util.Sync
         /// <summary>
         /// Raised with the process's window texts each time they change.
         /// </summary>
-        public static event Action<string> portMonitorHandler;
+        public static event Action<string> processMonitorHandler;
 
         private static readonly object Sync = new object();
         private static Thread _thread;
@@ -89,7 +89,7 @@ namespace cashier_plug.util.Sync
                     var text = sb.ToString();
                     if (text.Length > 0 && text != last && _current == token)
                     {
-                        portMonitorHandler?.Invoke(text);
+                        processMonitorHandler?.Invoke(text);
                     }
                     last = text;
                 }

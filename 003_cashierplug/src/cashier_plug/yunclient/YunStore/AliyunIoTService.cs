@@ -122,7 +122,7 @@ namespace cashier_plug.yunclient.YunStore
             _restartTimes = 0;
             // the connection starts now, so the first heartbeat is due MAX_HEARTBEAT_INTERVAL from here
             _lastTimetamp = DateTime.Now.Ticks / 10000;
-            _timer = new System.Timers.Timer(10000);
+            _timer = new System.Timers.Timer(HEARTBEAT_CHECK_INTERVAL * 1000);
             _timer.Elapsed += (o, e) => { HeartbeatCheck(); };
             _timer.Start();
             Logger.Default.Info("开启Mqtt心跳包监测");

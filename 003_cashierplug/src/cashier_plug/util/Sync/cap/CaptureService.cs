@@ -122,7 +122,7 @@ namespace cashier_plug.util.sync.cap
         /// <summary>
         /// Looks through the visible windows and their controls for those whose text holds the amount.
         /// </summary>
-        public void DynamicCapture2(string amountText, Action<WindowSearchResult> callback)
+        public void FindWindowsContaining(string amountText, Action<WindowSearchResult> callback)
         {
             var result = new WindowSearchResult();
             try

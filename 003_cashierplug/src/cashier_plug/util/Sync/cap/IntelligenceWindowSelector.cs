@@ -73,13 +73,13 @@ namespace cashier_plug.util.sync.cap
         {
             UpdateCursorHandle(out location);
             Point ignored;
-            Locate2(_handle, out ignored, out winInfo, out info);
+            LocateWindow(_handle, out ignored, out winInfo, out info);
         }
 
         /// <summary>
         /// Gives the centre of the window, the window and its path from the top-level window.
         /// </summary>
-        public void Locate2(IntPtr hWnd, out Point location, out Win32.WinInfo winInfo, out WindowSelectorInfoList info)
+        public void LocateWindow(IntPtr hWnd, out Point location, out Win32.WinInfo winInfo, out WindowSelectorInfoList info)
         {
             location = Point.Empty;
             winInfo = new Win32.WinInfo();
