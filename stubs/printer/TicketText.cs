@@ -60,13 +60,13 @@ namespace printer
                 else if (b == 0x1B && i + 1 < data.Length)
                 {
                     byte c = data[i + 1];
-                    if (c == (byte)'d' && i + 2 < data.Length)
+                    if (c == 'd' && i + 2 < data.Length)
                     {
                         flushText();
                         output.Append('\n', data[i + 2]);
                         i += 3;
                     }
-                    else if (c == (byte)'*' && i + 4 < data.Length)
+                    else if (c == '*' && i + 4 < data.Length)
                     {
                         int columns = data[i + 3] + data[i + 4] * 256;
                         mark("[image " + columns + " columns]");
@@ -74,22 +74,22 @@ namespace printer
                     }
                     else
                     {
-                        i += c == (byte)'@' || c == (byte)'2' || c == (byte)'<' ? 2 : c == (byte)'p' ? 5 : 3;
+                        i += c == '@' || c == '2' || c == '<' ? 2 : c == 'p' ? 5 : 3;
                     }
                 }
                 else if (b == 0x1C && i + 1 < data.Length)
                 {
-                    i += data[i + 1] == (byte)'&' || data[i + 1] == (byte)'.' ? 2 : 3;
+                    i += data[i + 1] == '&' || data[i + 1] == '.' ? 2 : 3;
                 }
                 else if (b == 0x1D && i + 2 < data.Length)
                 {
                     byte c = data[i + 1];
-                    if (c == (byte)'V')
+                    if (c == 'V')
                     {
                         mark("[cut]");
                         i += data[i + 2] >= 65 ? 4 : 3;
                     }
-                    else if (c == (byte)'k')
+                    else if (c == 'k')
                     {
                         int start, length, m = data[i + 2];
                         if (m <= 6)
@@ -107,13 +107,13 @@ namespace printer
                         }
                         mark("[barcode " + BarcodeData(data, start, length, m) + "]");
                     }
-                    else if (c == (byte)'(' && i + 4 < data.Length)
+                    else if (c == '(' && i + 4 < data.Length)
                     {
                         i += 5 + data[i + 3] + data[i + 4] * 256;
                     }
                     else
                     {
-                        i += c == (byte)'L' || c == (byte)'W' ? 4 : 3;
+                        i += c == 'L' || c == 'W' ? 4 : 3;
                     }
                 }
                 else if (b == 0x0A)
