@@ -59,7 +59,7 @@ namespace cashier_plug.yunclient.YunStore
 
         private void HeartbeatCheck()
         {
-            long timestamp = DateTime.Now.Ticks / 10000;
+            long timestamp = DateTime.Now.Ticks / TimeSpan.TicksPerMillisecond;
             long lastTimestamp = _lastTimetamp;
             bool needReconnect = false;
             try
@@ -103,7 +103,7 @@ namespace cashier_plug.yunclient.YunStore
             if (needReconnect)
             {
                 _waitingHeartbeatReply = false;
-                _lastTimetamp = DateTime.Now.Ticks / 10000;
+                _lastTimetamp = DateTime.Now.Ticks / TimeSpan.TicksPerMillisecond;
                 _noResponseRemains = 2;
 
                 Logger.Default.Info("MQTT连接心跳检测异常，尝试重连...");
@@ -121,7 +121,7 @@ namespace cashier_plug.yunclient.YunStore
             _timer?.Close();
             _restartTimes = 0;
             // the connection starts now, so the first heartbeat is due MAX_HEARTBEAT_INTERVAL from here
-            _lastTimetamp = DateTime.Now.Ticks / 10000;
+            _lastTimetamp = DateTime.Now.Ticks / TimeSpan.TicksPerMillisecond;
             _timer = new System.Timers.Timer(HEARTBEAT_CHECK_INTERVAL * 1000);
             _timer.Elapsed += (o, e) => { HeartbeatCheck(); };
             _timer.Start();
@@ -229,7 +229,7 @@ namespace cashier_plug.yunclient.YunStore
 
                 _mqttClinet.MqttMsgPublishReceived += (sender, e) =>
                 {
-                    _lastTimetamp = DateTime.Now.Ticks/10000;
+                    _lastTimetamp = DateTime.Now.Ticks / TimeSpan.TicksPerMillisecond;
                     _noResponseRemains = 2;
                     var message = Encoding.UTF8.GetString(e.Message);
                     if (!string.IsNullOrEmpty(message)&&message.StartsWith(HeartBeat))
