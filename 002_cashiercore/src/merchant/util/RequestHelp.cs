@@ -60,7 +60,6 @@ namespace cashier_core.merchant.util
             {
                 decimal m = decimal.Parse(money.Trim());
                 return Convert.ToInt32(m * 100).ToString();
-
             }
             catch
             {

@@ -61,7 +61,6 @@ namespace cashier_core.payment.util
                 // Convert.ToInt32 rounds half to even, so 0.005 yuan becomes 0 fen and 0.015
                 // becomes 2.
                 return Convert.ToInt32(price * 100).ToString();
-
             }
             catch
             {

@@ -50,7 +50,6 @@ namespace cashier_core.valrora.client.Util
             {
                 decimal money = decimal.Parse(m.Trim());
                 return Convert.ToInt32(money * 100).ToString();
-
             }catch{
                 throw new Exception("金额错误：" + m);
             }
